@@ -5,11 +5,10 @@ using System.Diagnostics.CodeAnalysis;
 using Foundation;
 using CoreGraphics;
 using ObjCRuntime;
-using RevenueCat;
 using System.Runtime.InteropServices;
 
 namespace ApiDefinitions {
-	static internal class Messaging {
+	static internal partial class Messaging {
 
 		static internal Assembly this_assembly = typeof (Messaging).Assembly;
 
