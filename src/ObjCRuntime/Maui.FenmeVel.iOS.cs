@@ -24,6 +24,20 @@ namespace ObjCRuntime {
 		nint IManagedRegistrar.LookupUnmanagedFunction (string symbol, int token) => LookupUnmanagedFunctionImpl (symbol, token);
 
 		/// <summary>
+		/// Answers the assembly's one UnmanagedCallersOnly entry point, found by its EntryPoint
+		/// name, with its function pointer, and any other symbol with -1.
+		/// </summary>
+		static nint LookupUnmanagedFunctionImpl (string symbol, int token)
+		{
+			foreach (var method in typeof (Maui.FenmeVel.iOS.RCPurchasesDelegate.__Registrar_Callbacks__).GetMethods (System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)) {
+				var attribute = (System.Runtime.InteropServices.UnmanagedCallersOnlyAttribute) Attribute.GetCustomAttribute (method, typeof (System.Runtime.InteropServices.UnmanagedCallersOnlyAttribute));
+				if (attribute is not null && attribute.EntryPoint == symbol)
+					return method.MethodHandle.GetFunctionPointer ();
+			}
+			return -1;
+		}
+
+		/// <summary>
 		/// Turns a type index into a type handle and is the exact inverse of LookupTypeId. For
 		/// example, LookupTypeId on RCOffering gives 24, and LookupType(24) gives the RCOffering
 		/// handle back.
@@ -31,9 +45,8 @@ namespace ObjCRuntime {
 		System.RuntimeTypeHandle IManagedRegistrar.LookupType (uint typeIndex)
 		{
 			switch (typeIndex) {
-			// The default label shares the body of case 0, so any index above 49 returns the
-			// IPurchasesOrchestratorDelegate handle instead of throwing.
-			default:
+			// Any index above 49 matches no case, so the default label returns an empty handle.
+			default: return new System.RuntimeTypeHandle ();
 			// Indices follow ordinal, case-sensitive order of the full type names, with the two
 			// interfaces first. Inserting a type in the middle shifts every later index, so this
 			// switch and LookupTypeId must be renumbered together.

@@ -31,6 +31,13 @@ namespace ObjCRuntime {
 					return default (ObjCRuntime.BlockLiteral);
 				return CreateBlock (callback);
 			}
+
+			[BindingImpl (BindingImplOptions.Optimizable)]
+			internal static unsafe BlockLiteral CreateBlock (System.Action callback)
+			{
+				delegate* unmanaged<IntPtr, void> trampoline = &Invoke;
+				return new BlockLiteral (trampoline, callback, typeof (SDAction), nameof (Invoke));
+			}
 		}
 
 		internal sealed class NIDAction : TrampolineBlockBase {

@@ -37,6 +37,13 @@ namespace ObjCRuntime {
 					return default (ObjCRuntime.BlockLiteral);
 				return CreateBlock (callback);
 			}
+
+			[BindingImpl (BindingImplOptions.Optimizable)]
+			internal static unsafe BlockLiteral CreateBlock (System.Action<Foundation.NSDictionary<Foundation.NSString, Maui.FenmeVel.iOS.RCIntroEligibility>> callback)
+			{
+				delegate* unmanaged<IntPtr, NativeHandle, void> trampoline = &Invoke;
+				return new BlockLiteral (trampoline, callback, typeof (SDActionArity1V0), nameof (Invoke));
+			}
 		}
 
 		/// <summary>

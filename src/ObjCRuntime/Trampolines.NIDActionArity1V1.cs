@@ -33,6 +33,13 @@ namespace ObjCRuntime {
 					return default (ObjCRuntime.BlockLiteral);
 				return CreateBlock (callback);
 			}
+
+			[BindingImpl (BindingImplOptions.Optimizable)]
+			internal static unsafe BlockLiteral CreateBlock (System.Action<Maui.FenmeVel.iOS.RCIntroEligibilityStatus> callback)
+			{
+				delegate* unmanaged<IntPtr, nint, void> trampoline = &Invoke;
+				return new BlockLiteral (trampoline, callback, typeof (SDActionArity1V1), nameof (Invoke));
+			}
 		}
 
 		internal sealed class NIDActionArity1V1 : TrampolineBlockBase {

@@ -33,6 +33,13 @@ namespace ObjCRuntime {
 					return default (ObjCRuntime.BlockLiteral);
 				return CreateBlock (callback);
 			}
+
+			[BindingImpl (BindingImplOptions.Optimizable)]
+			internal static unsafe BlockLiteral CreateBlock (System.Action<Foundation.NSArray<Maui.FenmeVel.iOS.RCPromotionalOffer>> callback)
+			{
+				delegate* unmanaged<IntPtr, NativeHandle, void> trampoline = &Invoke;
+				return new BlockLiteral (trampoline, callback, typeof (SDActionArity1V2), nameof (Invoke));
+			}
 		}
 
 		internal sealed class NIDActionArity1V2 : TrampolineBlockBase {

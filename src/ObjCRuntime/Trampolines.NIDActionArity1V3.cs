@@ -33,6 +33,13 @@ namespace ObjCRuntime {
 					return default (ObjCRuntime.BlockLiteral);
 				return CreateBlock (callback);
 			}
+
+			[BindingImpl (BindingImplOptions.Optimizable)]
+			internal static unsafe BlockLiteral CreateBlock (System.Action<Foundation.NSArray<Maui.FenmeVel.iOS.RCStoreProduct>> callback)
+			{
+				delegate* unmanaged<IntPtr, NativeHandle, void> trampoline = &Invoke;
+				return new BlockLiteral (trampoline, callback, typeof (SDActionArity1V3), nameof (Invoke));
+			}
 		}
 
 		internal sealed class NIDActionArity1V3 : TrampolineBlockBase {

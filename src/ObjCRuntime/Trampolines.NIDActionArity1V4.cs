@@ -34,6 +34,13 @@ namespace ObjCRuntime {
 					return default (ObjCRuntime.BlockLiteral);
 				return CreateBlock (callback);
 			}
+
+			[BindingImpl (BindingImplOptions.Optimizable)]
+			internal static unsafe BlockLiteral CreateBlock (System.Action<Maui.FenmeVel.iOS.RCStorefront> callback)
+			{
+				delegate* unmanaged<IntPtr, NativeHandle, void> trampoline = &Invoke;
+				return new BlockLiteral (trampoline, callback, typeof (SDActionArity1V4), nameof (Invoke));
+			}
 		}
 
 		internal sealed class NIDActionArity1V4 : TrampolineBlockBase {

@@ -34,6 +34,13 @@ namespace ObjCRuntime {
 					return default (ObjCRuntime.BlockLiteral);
 				return CreateBlock (callback);
 			}
+
+			[BindingImpl (BindingImplOptions.Optimizable)]
+			internal static unsafe BlockLiteral CreateBlock (System.Action<Maui.FenmeVel.iOS.RCCustomerInfo, Foundation.NSError> callback)
+			{
+				delegate* unmanaged<IntPtr, NativeHandle, NativeHandle, void> trampoline = &Invoke;
+				return new BlockLiteral (trampoline, callback, typeof (SDActionArity2V2), nameof (Invoke));
+			}
 		}
 
 		internal sealed class NIDActionArity2V2 : TrampolineBlockBase {

@@ -34,6 +34,13 @@ namespace ObjCRuntime {
 					return default (ObjCRuntime.BlockLiteral);
 				return CreateBlock (callback);
 			}
+
+			[BindingImpl (BindingImplOptions.Optimizable)]
+			internal static unsafe BlockLiteral CreateBlock (System.Action<StoreKit.SKPaymentDiscount, Foundation.NSError> callback)
+			{
+				delegate* unmanaged<IntPtr, NativeHandle, NativeHandle, void> trampoline = &Invoke;
+				return new BlockLiteral (trampoline, callback, typeof (SDActionArity2V6), nameof (Invoke));
+			}
 		}
 
 		internal sealed class NIDActionArity2V6 : TrampolineBlockBase {

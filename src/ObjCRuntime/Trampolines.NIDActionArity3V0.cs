@@ -34,6 +34,13 @@ namespace ObjCRuntime {
 					return default (ObjCRuntime.BlockLiteral);
 				return CreateBlock (callback);
 			}
+
+			[BindingImpl (BindingImplOptions.Optimizable)]
+			internal static unsafe BlockLiteral CreateBlock (System.Action<Maui.FenmeVel.iOS.RCCustomerInfo, bool, Foundation.NSError> callback)
+			{
+				delegate* unmanaged<IntPtr, NativeHandle, byte, NativeHandle, void> trampoline = &Invoke;
+				return new BlockLiteral (trampoline, callback, typeof (SDActionArity3V0), nameof (Invoke));
+			}
 		}
 
 		internal sealed class NIDActionArity3V0 : TrampolineBlockBase {

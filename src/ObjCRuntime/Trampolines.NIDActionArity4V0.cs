@@ -37,6 +37,13 @@ namespace ObjCRuntime {
 					return default (ObjCRuntime.BlockLiteral);
 				return CreateBlock (callback);
 			}
+
+			[BindingImpl (BindingImplOptions.Optimizable)]
+			internal static unsafe BlockLiteral CreateBlock (System.Action<Maui.FenmeVel.iOS.RCStoreTransaction, Maui.FenmeVel.iOS.RCCustomerInfo, bool, Foundation.NSError> callback)
+			{
+				delegate* unmanaged<IntPtr, NativeHandle, NativeHandle, byte, NativeHandle, void> trampoline = &Invoke;
+				return new BlockLiteral (trampoline, callback, typeof (SDActionArity4V0), nameof (Invoke));
+			}
 		}
 
 		internal sealed class NIDActionArity4V0 : TrampolineBlockBase {

@@ -38,6 +38,13 @@ namespace ObjCRuntime {
 					return default (ObjCRuntime.BlockLiteral);
 				return CreateBlock (callback);
 			}
+
+			[BindingImpl (BindingImplOptions.Optimizable)]
+			internal static unsafe BlockLiteral CreateBlock (System.Action<Maui.FenmeVel.iOS.RCStoreTransaction, Maui.FenmeVel.iOS.RCCustomerInfo, Foundation.NSError, bool> callback)
+			{
+				delegate* unmanaged<IntPtr, NativeHandle, NativeHandle, NativeHandle, byte, void> trampoline = &Invoke;
+				return new BlockLiteral (trampoline, callback, typeof (SDActionArity4V1), nameof (Invoke));
+			}
 		}
 
 		internal sealed class NIDActionArity4V1 : TrampolineBlockBase {

@@ -39,6 +39,13 @@ namespace ObjCRuntime {
 					return default (ObjCRuntime.BlockLiteral);
 				return CreateBlock (callback);
 			}
+
+			[BindingImpl (BindingImplOptions.Optimizable)]
+			internal static unsafe BlockLiteral CreateBlock (System.Action<Maui.FenmeVel.iOS.RCLogLevel, Foundation.NSString, Foundation.NSString, Foundation.NSString, nuint> callback)
+			{
+				delegate* unmanaged<IntPtr, nint, NativeHandle, NativeHandle, NativeHandle, nuint, void> trampoline = &Invoke;
+				return new BlockLiteral (trampoline, callback, typeof (SDActionArity5V0), nameof (Invoke));
+			}
 		}
 
 		internal sealed class NIDActionArity5V0 : TrampolineBlockBase {

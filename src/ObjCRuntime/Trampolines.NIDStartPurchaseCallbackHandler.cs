@@ -42,6 +42,13 @@ namespace ObjCRuntime {
 					return default (ObjCRuntime.BlockLiteral);
 				return CreateBlock (callback);
 			}
+
+			[BindingImpl (BindingImplOptions.Optimizable)]
+			internal static unsafe BlockLiteral CreateBlock (Maui.FenmeVel.iOS.StartPurchaseCallbackHandler callback)
+			{
+				delegate* unmanaged<IntPtr, NativeHandle, NativeHandle, NativeHandle, byte, void> trampoline = &Invoke;
+				return new BlockLiteral (trampoline, callback, typeof (SDStartPurchaseCallbackHandler), nameof (Invoke));
+			}
 		}
 
 		internal sealed class NIDStartPurchaseCallbackHandler : TrampolineBlockBase {

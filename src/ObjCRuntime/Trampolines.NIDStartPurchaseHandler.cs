@@ -41,6 +41,13 @@ namespace ObjCRuntime {
 					return default (ObjCRuntime.BlockLiteral);
 				return CreateBlock (callback);
 			}
+
+			[BindingImpl (BindingImplOptions.Optimizable)]
+			internal static unsafe BlockLiteral CreateBlock (Maui.FenmeVel.iOS.StartPurchaseHandler callback)
+			{
+				delegate* unmanaged<IntPtr, NativeHandle, void> trampoline = &Invoke;
+				return new BlockLiteral (trampoline, callback, typeof (SDStartPurchaseHandler), nameof (Invoke));
+			}
 		}
 
 		internal sealed class NIDStartPurchaseHandler : TrampolineBlockBase {

@@ -93,6 +93,11 @@ namespace Sdk {
 		public DateTime FirstSeen = DateTime.UtcNow;
 		public readonly List<Purchase> Purchases = new ();
 		public readonly Dictionary<string, string> Attributes = new ();
+
+		public IEnumerable<Purchase> Active => Purchases.Where (p => p.IsActive);
+
+		/// <summary>Where the user manages subscriptions: only a user with an active subscription has one.</summary>
+		public string ManagementUrl => Active.Any (p => p.Product.IsSubscription) ? "https://apps.apple.com/account/subscriptions" : null;
 	}
 
 	sealed class Purchase {
@@ -102,6 +107,8 @@ namespace Sdk {
 		/// <summary>Purchase date plus the period, for a subscription.</summary>
 		public DateTime? Expires;
 		public bool Refunded;
+
+		public bool IsActive => !Refunded && (Expires is null || Expires > DateTime.UtcNow);
 	}
 
 	// The state the native objects of the SDK's classes hold, shared by the classes that read it.
@@ -118,5 +125,7 @@ namespace Sdk {
 		public static Catalogue Catalogue = new ();
 		public static readonly Dictionary<string, User> Users = new ();
 		public static User CurrentUser;
+		/// <summary>The configured RCEntitlementVerificationMode (0 disabled, 1 informational, 2 enforced).</summary>
+		public static long VerificationMode;
 	}
 }
