@@ -1,3 +1,4 @@
+using ObjCRuntime;
 namespace Maui.FenmeVel.iOS;
 #nullable enable
 [global::Foundation.Register("RCBillingPlanType", true)]
