@@ -42,7 +42,7 @@ namespace Bgen {
 		readonly List<SyntaxTree> trees;
 		readonly HashSet<string> existing;
 		readonly List<(ITypeSymbol Type, string Suffix)> trampolines = new List<(ITypeSymbol, string)> ();
-		readonly SortedDictionary<string, string> signatures = new SortedDictionary<string, string> (System.StringComparer.Ordinal);
+		readonly List<string> declarations = new List<string> ();
 		SemanticModel model;
 
 		public Emitter (SourceProductionContext context, Compilation compilation, ImmutableArray<AdditionalText> files)
@@ -70,8 +70,8 @@ namespace Bgen {
 						context.AddSource (iface.Identifier.ValueText + ".g.cs", Class (iface, baseType));
 				}
 			}
-			if (signatures.Count > 0)
-				context.AddSource ("ApiDefinitions.Messaging.g.cs", "using System;\nusing System.Runtime.InteropServices;\nusing Foundation;\nusing ObjCRuntime;\n\nnamespace ApiDefinitions {\n\tstatic internal partial class Messaging {\n" + string.Join ("\n", signatures.Values) + "\t}\n}\n");
+			if (declarations.Count > 0)
+				context.AddSource ("ApiDefinitions.Messaging.g.cs", "using System;\nusing System.Runtime.InteropServices;\nusing Foundation;\nusing ObjCRuntime;\n\nnamespace ApiDefinitions {\n\tstatic internal partial class Messaging {\n" + string.Join ("\n", declarations) + "\t}\n}\n");
 		}
 
 		static AttributeSyntax Attr (SyntaxList<AttributeListSyntax> lists, string name) => lists.SelectMany (l => l.Attributes).FirstOrDefault (a => {
@@ -89,7 +89,6 @@ namespace Bgen {
 			var name = iface.Identifier.ValueText;
 			var args = baseType.ArgumentList?.Arguments ?? default;
 			var native = args.FirstOrDefault (a => a.NameEquals?.Name.Identifier.ValueText == "Name")?.Expression is LiteralExpressionSyntax l ? l.Token.ValueText : name;
-			var parent = args.FirstOrDefault (a => a.NameEquals == null)?.Expression is TypeOfExpressionSyntax t ? t.Type.ToString () : "NSObject";
 			var ns = iface.Ancestors ().OfType<BaseNamespaceDeclarationSyntax> ().FirstOrDefault ()?.Name.ToString ();
 			var members = new List<string> {
 				$"\t\t{Impl}\n\t\tstatic readonly NativeHandle class_ptr = Class.GetHandle (\"{native}\");\n\n\t\tpublic override NativeHandle ClassHandle {{ get {{ return class_ptr; }} }}\n",
@@ -107,7 +106,7 @@ namespace Bgen {
 			foreach (var m in iface.Members.Where (m => !(m is MethodDeclarationSyntax) && !(m is PropertyDeclarationSyntax)))
 				Report (m, $"{name}: member kind {m.Kind ()} is not bound");
 			return "using System;\nusing System.ComponentModel;\nusing CoreFoundation;\nusing Foundation;\nusing ObjCRuntime;\nusing StoreKit;\n\n" +
-				$"namespace {ns} {{\n\t[Register (\"{native}\", true)]\n\tpublic class {name} : {parent} {{\n" + string.Join ("\n", members) + "\t}\n}\n";
+				$"namespace {ns} {{\n\t[Register (\"{native}\", true)]\n\tpublic class {name} : NSObject {{\n" + string.Join ("\n", members) + "\t}\n}\n";
 		}
 
 		T Classify (TypeSyntax syntax)
@@ -151,7 +150,7 @@ namespace Bgen {
 			var values = new List<string> ();
 			foreach (var a in args) {
 				var n = a.Name;
-				if (!a.NullAllowed && a.Type.Kind != K.Object && a.Type.Kind != K.Protocol && a.Type.Kind != K.Enum && a.Type.Kind != K.Bool && a.Type.Kind != K.Value && a.Type.Kind != K.Decimal)
+				if (!a.NullAllowed && (a.Type.Kind == K.String || a.Type.Kind == K.StringArray || a.Type.Kind == K.ObjectArray || a.Type.Kind == K.Block))
 					checks.AddRange (new [] { $"if ({n} is null)", $"\tObjCRuntime.ThrowHelper.ThrowArgumentNullException ({(a.Type.Kind == K.Block ? $"\"{a.Plain}\"" : $"nameof ({n})")});" });
 				switch (a.Type.Kind) {
 				case K.String:
@@ -180,7 +179,7 @@ namespace Bgen {
 				default: values.Add (n); break;
 				}
 			}
-			var useRet = ret.Kind != K.Void && !ctor && (ret.Kind == K.Decimal || post.Count > 0 || blocks.Count > 0 || (!isStatic && (ret.Kind == K.Object || ret.Kind == K.Protocol || ret.Kind == K.ObjectArray || ret.Kind == K.StringArray)));
+			var useRet = ret.Kind != K.Void && !ctor && (ret.Kind == K.Decimal || post.Count > 0 || blocks.Count > 0 || (!isStatic && (ret.Kind == K.Object || ret.Kind == K.Protocol || ret.Kind == K.ObjectArray)));
 			string Call (bool super, bool stret) => $"global::ApiDefinitions.Messaging.{Need (ret.Token, args, super, stret)} ({(isStatic ? "class_ptr" : super ? "this.SuperHandle" : "this.Handle")}, Selector.GetHandle (\"{selector}\"){string.Concat (values.Select (v => ", " + v))})";
 			IEnumerable<string> Send (bool super)
 			{
@@ -194,7 +193,6 @@ namespace Bgen {
 				case K.Object: call = $"Runtime.GetNSObject<{ret.Name}> ({call})"; break;
 				case K.Protocol: call = $"Runtime.GetINativeObject<{ret.Name}> ({call}, false)"; break;
 				case K.ObjectArray: call = $"NSArray.ArrayFromHandle<{ret.Element}> ({call})"; break;
-				case K.StringArray: call = $"CFArray.StringArrayFromHandle ({call})"; break;
 				case K.Enum: call = $"({ret.Name}) (long) {call}"; break;
 				case K.Bool: call = $"{call} != 0"; break;
 				}
@@ -223,9 +221,9 @@ namespace Bgen {
 			var tokens = string.Concat (args.Select (a => "_" + a.Type.Token));
 			foreach (var s in new [] { false, true }) {
 				var name = $"{ret}_objc_msgSend{(s ? "Super" : "")}{(stret ? "_stret" : "")}{tokens}";
-				if (!existing.Contains (name) && !signatures.ContainsKey (name))
-					signatures [name] = $"\t\t[DllImport (LIBOBJC_DYLIB, EntryPoint=\"objc_msgSend{(s ? "Super" : "")}{(stret ? "_stret" : "")}\")]\n" +
-						$"\t\tstatic public extern {Decl (ret, true)} {name} (IntPtr receiver, IntPtr selector{string.Concat (args.Select ((a, i) => $", {Decl (a.Type.Token, false)} arg{i + 1}"))});\n";
+				if (existing.Add (name))
+					declarations.Add ($"\t\t[DllImport (LIBOBJC_DYLIB, EntryPoint=\"objc_msgSend{(s ? "Super" : "")}{(stret ? "_stret" : "")}\")]\n" +
+						$"\t\tstatic public extern {Decl (ret, true)} {name} (IntPtr receiver, IntPtr selector{string.Concat (args.Select ((a, i) => $", {Decl (a.Type.Token, false)} arg{i + 1}"))});\n");
 			}
 			return $"{ret}_objc_msgSend{(super ? "Super" : "")}{(stret ? "_stret" : "")}{tokens}";
 		}
@@ -261,7 +259,7 @@ namespace Bgen {
 			var isStatic = Attr (m.AttributeLists, "Static") != null;
 			var ret = ctor ? new T (K.Object, className, "NativeHandle") : Classify (m.ReturnType);
 			var args = m.ParameterList.Parameters.Select (p => new Arg (Classify (p.Type), p.Identifier.ToString (), Attr (p.AttributeLists, "NullAllowed") != null)).ToList ();
-			var bad = args.Select (a => a.Type).Append (ret).FirstOrDefault (t => t.Kind == K.Unmapped) ?? (ret.Kind == K.Block ? ret : null);
+			var bad = args.Select (a => a.Type).Append (ret).FirstOrDefault (t => t.Kind == K.Unmapped) ?? (ret.Kind == K.Block || ret.Kind == K.StringArray ? ret : null);
 			if (bad != null) {
 				Report (m, $"{className}.{m.Identifier.ValueText}: type {bad.Name} has no mapping");
 				return null;
@@ -279,7 +277,7 @@ namespace Bgen {
 			var export = Attr (p.AttributeLists, "Export");
 			var type = Classify (p.Type);
 			var className = ((InterfaceDeclarationSyntax) p.Parent).Identifier.ValueText;
-			if (export == null || type.Kind == K.Unmapped || type.Kind == K.Block) {
+			if (export == null || type.Kind == K.Unmapped || type.Kind == K.Block || type.Kind == K.StringArray) {
 				Report (p, $"{className}.{p.Identifier.ValueText}: " + (export == null ? "no [Export]" : $"type {type.Name} has no mapping"));
 				return null;
 			}
