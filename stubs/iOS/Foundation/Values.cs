@@ -20,7 +20,7 @@ namespace Foundation {
 
 	[Register ("NSNumber", true)]
 	public class NSNumber : NSObject {
-		protected internal NSNumber (NativeHandle handle) : base (handle) { }
+		protected NSNumber (NativeHandle handle) : base (handle) { }
 		public NSNumber (long value) : base ((NativeHandle) Objc.New ("NSNumber", value)) { }
 		public long Int64Value => Convert.ToInt64 (Objc.Get (Handle).State, CultureInfo.InvariantCulture);
 		public double DoubleValue => Convert.ToDouble (Objc.Get (Handle).State, CultureInfo.InvariantCulture);

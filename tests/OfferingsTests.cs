@@ -1,0 +1,102 @@
+using System.Linq;
+using Xunit;
+
+namespace Maui.FenmeVel.iOS.Tests {
+	public class OfferingsTests {
+		[Fact]
+		public void OfferingsComeFromTheCatalogue ()
+		{
+			var offerings = Device.Configure ().Offerings ();
+
+			Assert.Equal ("main", offerings.Current.Identifier);
+			Assert.Equal ("Main plans", offerings.Current.ServerDescription);
+			Assert.Equal (new [] { "main", "shop" }, offerings.All.Keys.Select (k => k.ToString ()).OrderBy (k => k));
+			Assert.Equal ("shop", offerings.ObjectForKeyedSubscript ("shop").Identifier);
+			Assert.Null (offerings.ObjectForKeyedSubscript ("none"));
+			var month = offerings.Current.AvailablePackages [0];
+			Assert.Equal ("month", month.Identifier);
+			Assert.Equal (RCPackageType.Monthly, month.PackageType);
+			Assert.Equal ("main", month.PresentedOfferingContext.OfferingIdentifier);
+			Assert.Equal ("plus_month", month.StoreProduct.ProductIdentifier);
+			Assert.Equal (RCPackageType.Custom, offerings.All [new Foundation.NSString ("shop")].AvailablePackages [0].PackageType);
+		}
+
+		[Fact]
+		public void ProductsCarryPricesPeriodsAndDiscounts ()
+		{
+			var purchases = Device.Configure ();
+			var month = purchases.Product ("plus_month");
+
+			Assert.Equal ("Plus", month.LocalizedTitle);
+			Assert.Equal ("3.00", month.Price.ToString ());
+			Assert.Equal ("EUR", month.CurrencyCode);
+			Assert.Contains ("€", month.LocalizedPriceString);
+			Assert.Equal (36m, decimal.Parse (month.PricePerYear.ToString (), System.Globalization.CultureInfo.InvariantCulture));
+			Assert.Equal (RCSubscriptionPeriodUnit.Month, month.SubscriptionPeriod.Unit);
+			Assert.Equal (1, month.SubscriptionPeriod.Value);
+			Assert.Equal (RCStoreProductType.AutoRenewableSubscription, month.ProductType);
+			Assert.Equal (RCStoreProductCategory.Subscription, month.ProductCategory);
+			Assert.Equal (RCPaymentMode.FreeTrial, month.IntroductoryDiscount.PaymentMode);
+			Assert.Equal (RCDiscountType.Introductory, month.IntroductoryDiscount.Type);
+			Assert.Equal ("half", month.Discounts.Single ().OfferIdentifier);
+			Assert.Equal (RCDiscountType.Promotional, month.Discounts [0].Type);
+			Assert.Equal (2, month.Discounts [0].NumberOfPeriods);
+
+			var year = purchases.Product ("plus_year");
+			Assert.Equal (RCSubscriptionPeriodUnit.Year, year.SubscriptionPeriod.Unit);
+			Assert.Equal (3.04m, decimal.Round (decimal.Parse (year.PricePerMonth.ToString (), System.Globalization.CultureInfo.InvariantCulture), 2));
+			Assert.Null (year.IntroductoryDiscount);
+
+			var coins = purchases.Product ("coins");
+			Assert.Equal (RCStoreProductCategory.NonSubscription, coins.ProductCategory);
+			Assert.Null (coins.SubscriptionPeriod);
+			Assert.Null (coins.PricePerMonth);
+		}
+
+		[Fact]
+		public void AProductCanBeMadeFromItsStoreKitProduct ()
+		{
+			var month = Device.Configure ().Product ("plus_month");
+			var again = new RCStoreProduct (month.Sk1Product);
+			Assert.Equal ("plus_month", month.Sk1Product.ProductIdentifier);
+			Assert.Equal ("plus_month", again.ProductIdentifier);
+			Assert.Equal (month.LocalizedPriceString, again.LocalizedPriceString);
+		}
+
+		[Fact]
+		public void UnknownProductsAreLeftOut ()
+		{
+			var purchases = Device.Configure ();
+			Foundation.NSArray<RCStoreProduct> products = null;
+			purchases.GetProducts (new [] { "coins", "no_such_product" }, p => products = p);
+			Assert.Equal (new [] { "coins" }, products.ToArray ().Select (p => p.ProductIdentifier));
+		}
+
+		[Fact]
+		public void WithoutACatalogueThereIsNothingToSell ()
+		{
+			var purchases = Device.Configure (withCatalogue: false);
+			Assert.Null (purchases.Offerings ().Current);
+			Assert.Equal (0u, (uint) purchases.Offerings ().All.Count);
+			Assert.Null (purchases.Product ("plus_month"));
+			RCStorefront storefront = null;
+			var called = false;
+			purchases.GetStorefront (s => { storefront = s; called = true; });
+			Assert.True (called);
+			Assert.Null (storefront);
+			Assert.Null (RCStorefront.Sk1CurrentStorefront);
+		}
+
+		[Fact]
+		public void TheStorefrontIsTheCatalogues ()
+		{
+			var purchases = Device.Configure ();
+			RCStorefront storefront = null;
+			purchases.GetStorefront (s => storefront = s);
+			Assert.Equal ("FRA", storefront.CountryCode);
+			Assert.Equal ("143442", storefront.Identifier);
+			Assert.Equal ("FRA", RCStorefront.Sk1CurrentStorefront.CountryCode);
+			Assert.Equal ("FRA", storefront.Sk1Storefront.CountryCode);
+		}
+	}
+}
