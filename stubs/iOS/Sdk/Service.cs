@@ -46,9 +46,10 @@ namespace Sdk {
 		/// <summary>Tells the delegate of the shared instance the customer info when it differs from what it last heard.</summary>
 		static void Changed ()
 		{
-			if (Seen () == lastInfo)
+			var seen = Seen ();
+			if (seen == lastInfo)
 				return;
-			lastInfo = Seen ();
+			lastInfo = seen;
 			Tell (Shared);
 		}
 
