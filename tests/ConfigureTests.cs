@@ -40,7 +40,7 @@ namespace Maui.FenmeVel.iOS.Tests {
 		}
 
 		[Fact]
-		public void DiagnosticsAnswerNoErrorOnceConfigured ()
+		public void DiagnosticsCheckTheConfiguration ()
 		{
 			Device.Configure ();
 			var called = false;
@@ -48,6 +48,10 @@ namespace Maui.FenmeVel.iOS.Tests {
 			RCPurchasesDiagnostics.Default_.TestSDKHealthWithCompletion (e => { called = true; error = e; });
 			Assert.True (called);
 			Assert.Null (error);
+
+			RCPurchases.ConfigureWithConfiguration (RCConfiguration.BuilderWithAPIKey ("").Build);
+			RCPurchasesDiagnostics.Default_.TestSDKHealthWithCompletion (e => error = e);
+			Assert.Equal ("ConfigurationError", error.ReadableCode ());
 		}
 	}
 }

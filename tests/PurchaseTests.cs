@@ -98,8 +98,18 @@ namespace Maui.FenmeVel.iOS.Tests {
 		{
 			var purchases = Device.Configure ();
 			(NSArray<RCWinBackOffer> Offers, NSError Error) result = default;
-			purchases.EligibleWinBackOffers (purchases.Product ("plus_month"), (o, e) => result = (o, e));
+			var month = purchases.Product ("plus_month");
+			purchases.EligibleWinBackOffers (month, (o, e) => result = (o, e));
 			Assert.Equal (0u, (uint) result.Offers.Count);
+
+			var lapsed = DateTime.UtcNow.AddMonths (-2);
+			Sdk.Store.CurrentUser.Purchases.Add (new Sdk.Purchase { TransactionId = "old", Product = Sdk.Store.Catalogue.Product ("plus_year"), Date = lapsed, Expires = lapsed.AddMonths (1) });
+			purchases.EligibleWinBackOffers (month, (o, e) => result = (o, e));
+			var offer = result.Offers [0];
+			Assert.Equal ("again", offer.Discount.OfferIdentifier);
+			Assert.Equal (RCDiscountType.WinBack, offer.Discount.Type);
+			var unpaid = Result (c => purchases.PurchaseWithParams (new RCPurchaseParamsBuilder (month).WithWinBackOffer (offer).Build, c));
+			Assert.Equal ("PurchaseNotAllowedError", unpaid.Error.ReadableCode ());
 		}
 
 		[Fact]

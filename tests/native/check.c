@@ -46,6 +46,6 @@ int main (void)
 	failed += d.fields != 42 || d.m[0] != 7;
 	long a = ((long (*) (void *, void *, long, decimal20, long)) objc_msgSend) (self, (void *) decarg, 100, d, 1000);
 	failed += a != 1149;
-	printf ("%d passed, %d failed\n", 4 - failed, failed);
+	printf ("message senders: %d of 4 checks hold\n", 4 - failed);
 	return failed != 0;
 }
