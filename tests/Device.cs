@@ -11,7 +11,7 @@ namespace Maui.FenmeVel.iOS.Tests {
   ""currentOffering"": ""main"",
   ""products"": [
     { ""identifier"": ""plus_month"", ""title"": ""Plus"", ""description"": ""Plus, monthly"", ""price"": 3.00, ""currency"": ""EUR"",
-      ""type"": ""autoRenewableSubscription"", ""period"": ""P1M"", ""group"": ""plus"",
+      ""type"": ""autoRenewableSubscription"", ""period"": ""P1M"", ""group"": ""plus"", ""installments"": { ""count"": 12, ""billingPlan"": ""monthly"" },
       ""introductoryDiscount"": { ""identifier"": ""free_week"", ""price"": 0, ""paymentMode"": ""freeTrial"", ""period"": ""P1W"", ""numberOfPeriods"": 1 },
       ""promotionalDiscounts"": [ { ""identifier"": ""half"", ""price"": 1.50, ""paymentMode"": ""payAsYouGo"", ""period"": ""P1M"", ""numberOfPeriods"": 2 } ],
       ""winBackDiscounts"": [ { ""identifier"": ""again"", ""price"": 1.00, ""paymentMode"": ""payUpFront"", ""period"": ""P1M"", ""numberOfPeriods"": 1 } ] },

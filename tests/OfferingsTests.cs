@@ -3,6 +3,8 @@ using Xunit;
 
 namespace Maui.FenmeVel.iOS.Tests {
 	public class OfferingsTests {
+		static decimal Amount (string text) => decimal.Parse (text, System.Globalization.CultureInfo.InvariantCulture);
+
 		[Fact]
 		public void OfferingsComeFromTheCatalogue ()
 		{
@@ -31,7 +33,7 @@ namespace Maui.FenmeVel.iOS.Tests {
 			Assert.Equal ("3.00", month.Price.ToString ());
 			Assert.Equal ("EUR", month.CurrencyCode);
 			Assert.Contains ("€", month.LocalizedPriceString);
-			Assert.Equal (36m, decimal.Parse (month.PricePerYear.ToString (), System.Globalization.CultureInfo.InvariantCulture));
+			Assert.Equal (36m, Amount (month.PricePerYear.ToString ()));
 			Assert.Equal (RCSubscriptionPeriodUnit.Month, month.SubscriptionPeriod.Unit);
 			Assert.Equal (1, month.SubscriptionPeriod.Value);
 			Assert.Equal (RCStoreProductType.AutoRenewableSubscription, month.ProductType);
@@ -41,11 +43,18 @@ namespace Maui.FenmeVel.iOS.Tests {
 			Assert.Equal ("half", month.Discounts.Single ().OfferIdentifier);
 			Assert.Equal (RCDiscountType.Promotional, month.Discounts [0].Type);
 			Assert.Equal (2, month.Discounts [0].NumberOfPeriods);
+			var installments = month.InstallmentsInfo;
+			Assert.Equal (12, installments.CommitmentInstallmentsCount);
+			Assert.Equal (3m, Amount (installments.InstallmentBillingPrice.ToString ()));
+			Assert.Equal (36m, Amount (installments.CommitmentTotalPrice.ToString ()));
+			Assert.Equal (12, installments.CommitmentTotalPeriod.Value);
+			Assert.Equal (RCBillingPlanType.RCMonthly.RawValue, installments.BillingPlanType.RawValue);
 
 			var year = purchases.Product ("plus_year");
 			Assert.Equal (RCSubscriptionPeriodUnit.Year, year.SubscriptionPeriod.Unit);
-			Assert.Equal (3.04m, decimal.Round (decimal.Parse (year.PricePerMonth.ToString (), System.Globalization.CultureInfo.InvariantCulture), 2));
+			Assert.Equal (3.04m, decimal.Round (Amount (year.PricePerMonth.ToString ()), 2));
 			Assert.Null (year.IntroductoryDiscount);
+			Assert.Null (year.InstallmentsInfo);
 
 			var coins = purchases.Product ("coins");
 			Assert.Equal (RCStoreProductCategory.NonSubscription, coins.ProductCategory);

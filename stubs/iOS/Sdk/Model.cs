@@ -44,6 +44,8 @@ namespace Sdk {
 		public Discount IntroductoryDiscount { get; set; }
 		public List<Discount> PromotionalDiscounts { get; set; } = new ();
 		public List<Discount> WinBackDiscounts { get; set; } = new ();
+		/// <summary>For a subscription paid in installments over a commitment: their number and billing plan.</summary>
+		public Installments Installments { get; set; }
 		/// <summary>Virtual currency amounts a purchase grants, by currency code.</summary>
 		public Dictionary<string, long> Grants { get; set; } = new ();
 		public bool IsSubscription => Period is not null;
@@ -56,6 +58,13 @@ namespace Sdk {
 		public string PaymentMode { get; set; } = "freeTrial";
 		public string Period { get; set; } = "P1W";
 		public int NumberOfPeriods { get; set; } = 1;
+	}
+
+	sealed class Installments {
+		/// <summary>How many periods the commitment lasts, one installment (the product's price) each.</summary>
+		public int Count { get; set; }
+		/// <summary>monthly or upFront (RCBillingPlanType).</summary>
+		public string BillingPlan { get; set; } = "monthly";
 	}
 
 	sealed class Offering {

@@ -58,7 +58,7 @@ namespace Sdk {
 				.Def ("introductoryPrice", (nint self) => P (self).IntroductoryDiscount is Discount d ? SkDiscount (P (self), d, 0) : 0)
 				.Def ("localizedIntroductoryPriceString", (nint self) => P (self).IntroductoryDiscount is Discount d ? Str (Format (d.Price, P (self).Currency)) : 0)
 				.Def ("discounts", (nint self) => Array (P (self).PromotionalDiscounts.Select (d => Discount (P (self), d, 1))))
-				.Def ("installmentsInfo", (nint self) => (nint) 0)
+				.Def ("installmentsInfo", (nint self) => InstallmentsInfo (P (self)))
 				.Def ("productType", (nint self) => ProductType (P (self)))
 				.Def ("productCategory", (nint self) => (nint) (ProductType (P (self)) >= 2 ? 0 : 1))
 				.Def ("isFamilyShareable", (nint self) => (byte) 0)
@@ -91,6 +91,18 @@ namespace Sdk {
 			Objc.DefineClass ("RCWinBackOffer")
 				.Def ("discount", (nint self) => Discount (D (self).Product, D (self).Discount, 2));
 		}
+
+		/// <summary>The installments of a product with a commitment: its price each period, the total over the commitment.</summary>
+		static nint InstallmentsInfo (Product p) => p.Installments is not Installments i || ParsePeriod (p.Period) is not (int count, int unit) ? 0 : Once (i, () => {
+			var total = p.Price * i.Count;
+			var plan = Objc.SendHandle (Objc.FindClass ("RCBillingPlanType").Handle, i.BillingPlan == "upFront" ? "RCUpFront" : "RCMonthly");
+			return Objc.New ("RCInstallmentsInfo", new Fields {
+				["commitmentInstallmentsCount"] = (nint) i.Count, ["commitmentInstallmentPeriod"] = Period (p.Period),
+				["installmentBillingPrice"] = p.Price, ["installmentBillingDisplayPrice"] = Str (Format (p.Price, p.Currency)),
+				["commitmentTotalPeriod"] = Period ($"P{count * i.Count}{p.Period [^1]}"), ["commitmentTotalPrice"] = total,
+				["commitmentTotalDisplayPrice"] = Str (Format (total, p.Currency)), ["billingPlanType"] = plan,
+			});
+		});
 
 		static Product P (nint self) => Objc.State<ProductState> (self)?.Product ?? none;
 
