@@ -90,7 +90,6 @@ namespace Foundation {
 		Retain = 2,
 		Weak = 3,
 		Strong = Retain,
-		UnsafeUnretained = Assign,
 	}
 
 	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface)]
@@ -125,20 +124,17 @@ namespace Foundation {
 		public bool IsStatic { get; set; }
 		public string Name { get; set; }
 		public string Selector { get; set; }
-		public Type ReturnType { get; set; }
 		public Type [] ParameterType { get; set; }
 		public bool [] ParameterByRef { get; set; }
 		public Type [] ParameterBlockProxy { get; set; }
 		public Type PropertyType { get; set; }
 		public string GetterSelector { get; set; }
-		public string SetterSelector { get; set; }
 		public ArgumentSemantic ArgumentSemantic { get; set; }
 	}
 
 	[AttributeUsage (AttributeTargets.All)]
 	public sealed class PreserveAttribute : Attribute {
 		public bool Conditional { get; set; }
-		public bool AllMembers { get; set; }
 	}
 
 	public class ModelNotImplementedException : Exception {

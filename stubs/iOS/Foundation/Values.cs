@@ -1,7 +1,6 @@
 // Stand-in for the .NET for iOS framework assembly: Foundation's value classes as plain native
 // objects holding their value, with only the members used.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -22,14 +21,11 @@ namespace Foundation {
 	public class NSNumber : NSObject {
 		protected NSNumber (NativeHandle handle) : base (handle) { }
 		public NSNumber (long value) : base ((NativeHandle) Objc.New ("NSNumber", value)) { }
-		public long Int64Value => Convert.ToInt64 (Objc.Get (Handle).State, CultureInfo.InvariantCulture);
-		public double DoubleValue => Convert.ToDouble (Objc.Get (Handle).State, CultureInfo.InvariantCulture);
 	}
 
 	[Register ("NSDecimalNumber", true)]
 	public class NSDecimalNumber : NSNumber {
 		protected internal NSDecimalNumber (NativeHandle handle) : base (handle) { }
-		public NSDecimal NSDecimalValue => (NSDecimal) (decimal) Objc.Get (Handle).State;
 		public override string ToString () => ((decimal) Objc.Get (Handle).State).ToString (CultureInfo.InvariantCulture);
 	}
 
@@ -76,19 +72,16 @@ namespace Foundation {
 		protected internal NSDate (NativeHandle handle) : base (handle) { }
 		public double SecondsSinceReferenceDate => (double) Objc.Get (Handle).State;
 		public static explicit operator DateTime (NSDate date) => reference.AddSeconds (date.SecondsSinceReferenceDate);
-		public static explicit operator NSDate (DateTime date) => new NSDate ((NativeHandle) Objc.New ("NSDate", (date.ToUniversalTime () - reference).TotalSeconds));
 	}
 
 	[Register ("NSURL", true)]
 	public class NSUrl : NSObject {
 		protected internal NSUrl (NativeHandle handle) : base (handle) { }
-		public string AbsoluteString => ToString ();
 	}
 
 	[Register ("NSLocale", true)]
 	public class NSLocale : NSObject {
 		protected internal NSLocale (NativeHandle handle) : base (handle) { }
-		public string LocaleIdentifier => ToString ();
 	}
 
 	[Register ("NSNumberFormatter", true)]
@@ -99,7 +92,6 @@ namespace Foundation {
 	[Register ("NSUserDefaults", true)]
 	public class NSUserDefaults : NSObject {
 		protected internal NSUserDefaults (NativeHandle handle) : base (handle) { }
-		public NSUserDefaults (string suiteName) : base ((NativeHandle) Objc.New ("NSUserDefaults", new Dictionary<string, nint> ())) { }
 	}
 
 	/// <summary>An NSError: domain, code and the userInfo dictionary.</summary>
@@ -121,7 +113,7 @@ namespace Foundation {
 	}
 
 	[Register ("NSArray", true)]
-	public class NSArray : NSObject, IEnumerable<NSObject> {
+	public class NSArray : NSObject {
 		protected internal NSArray (NativeHandle handle) : base (handle) { }
 		internal nint [] Items => (nint []) Objc.Get (Handle).State;
 		public nuint Count => (nuint) Items.Length;
@@ -129,15 +121,12 @@ namespace Foundation {
 		public static NSArray FromStrings (params string [] items) => new NSArray ((NativeHandle) Objc.New ("NSArray", items.Select (s => (nint) CoreFoundation.CFString.CreateNative (s)).ToArray ()));
 		public static NSArray FromNSObjects (params NSObject [] items) => new NSArray ((NativeHandle) Objc.New ("NSArray", items.Select (o => (nint) o.GetHandle ()).ToArray ()));
 		public static T [] ArrayFromHandle<T> (NativeHandle handle) where T : NSObject => handle == NativeHandle.Zero ? null : ((nint []) Objc.Get (handle).State).Select (h => Runtime.GetNSObject<T> (h)).ToArray ();
-		public IEnumerator<NSObject> GetEnumerator () => Items.Select (h => Runtime.GetNSObject (h)).GetEnumerator ();
-		IEnumerator IEnumerable.GetEnumerator () => GetEnumerator ();
 	}
 
-	public sealed class NSArray<T> : NSArray, IEnumerable<T> where T : NSObject {
+	public sealed class NSArray<T> : NSArray where T : NSObject {
 		internal NSArray (NativeHandle handle) : base (handle) { }
 		public T this [nuint index] => GetItem<T> (index);
 		public T [] ToArray () => ArrayFromHandle<T> (Handle);
-		public new IEnumerator<T> GetEnumerator () => ((IEnumerable<T>) ToArray ()).GetEnumerator ();
 	}
 
 	[Register ("NSSet", true)]
@@ -149,7 +138,6 @@ namespace Foundation {
 	public sealed class NSSet<T> : NSSet where T : NSObject {
 		internal NSSet (NativeHandle handle) : base (handle) { }
 		public T [] ToArray () => NSArray.ArrayFromHandle<T> (Handle);
-		public bool Contains (T item) => ToArray ().Contains (item);
 	}
 
 	/// <summary>An NSDictionary's entries, keys compared by value as Foundation's isEqual: does.</summary>
