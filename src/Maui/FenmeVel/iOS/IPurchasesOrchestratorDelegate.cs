@@ -56,28 +56,4 @@ namespace Maui.FenmeVel.iOS {
 		}
 	}
 
-	public static class PurchasesOrchestratorDelegate_Extensions {
-
-		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
-		public static unsafe void Purchase (this Maui.FenmeVel.iOS.IPurchasesOrchestratorDelegate This, Maui.FenmeVel.iOS.RCStoreProduct product, [BlockProxy (typeof (global::ObjCRuntime.Trampolines.NIDStartPurchaseHandler))] Maui.FenmeVel.iOS.StartPurchaseHandler startPurchase)
-		{
-			var product__handle__ = product.GetNonNullHandle (nameof (product));
-			if (startPurchase is null)
-				ObjCRuntime.ThrowHelper.ThrowArgumentNullException ("startPurchase");
-			BlockLiteral block_startPurchase = global::ObjCRuntime.Trampolines.SDStartPurchaseHandler.CreateBlock (startPurchase);
-			try {
-				BlockLiteral* block_ptr_startPurchase = &block_startPurchase;
-				global::ApiDefinitions.Messaging.void_objc_msgSend_NativeHandle_NativeHandle (This.Handle, Selector.GetHandle ("readyForPromotedProduct:purchase:"), product__handle__, (NativeHandle) (IntPtr) block_ptr_startPurchase);
-			} finally {
-				block_startPurchase.Dispose ();
-			}
-		}
-
-		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
-		public static bool GetShouldShowPriceConsent (this Maui.FenmeVel.iOS.IPurchasesOrchestratorDelegate This)
-		{
-			return global::ApiDefinitions.Messaging.bool_objc_msgSend (This.Handle, Selector.GetHandle ("shouldShowPriceConsent")) != 0;
-		}
-
-	}
 }
