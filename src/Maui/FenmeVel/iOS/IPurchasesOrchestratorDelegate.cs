@@ -55,5 +55,4 @@ namespace Maui.FenmeVel.iOS {
 			GC.KeepAlive (null);
 		}
 	}
-
 }
