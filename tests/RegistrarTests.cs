@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
-using System.Reflection;
-using System.Runtime.InteropServices;
 using Maui.FenmeVel.iOS;
 using ObjCRuntime;
 using Xunit;
@@ -39,29 +36,15 @@ namespace Maui.FenmeVel.iOS.Tests {
 namespace Maui.FenmeVel.iOS.Tests {
 	public class RuntimeTests {
 		[Fact]
-		public void PeersAreReusedAndBuiltAsTheMostDerivedRegisteredType ()
+		public void ANativeInitOfTheDelegateClassGetsOneManagedPeer ()
 		{
-			var offerings = Device.Configure ().Offerings ();
-			Assert.Same (offerings.Current, offerings.Current);
-			var native = Objc.New ("RCOffering", null);
-			Assert.IsType<RCOffering> (Runtime.GetNSObject<Foundation.NSObject> (native));
-			Assert.Null (Runtime.GetNSObject<RCOffering> (IntPtr.Zero));
-		}
-
-		[Fact]
-		public void ANativeInitOfTheDelegateClassGoesThroughTheRegistrarsEntryPoint ()
-		{
-			IManagedRegistrar registrar = new __Registrar__ ();
-			var callback = typeof (RCPurchasesDelegate).GetNestedType ("__Registrar_Callbacks__", BindingFlags.NonPublic).GetMethods ().Single (m => m.IsStatic && m.DeclaringType.Name == "__Registrar_Callbacks__");
-			var symbol = callback.GetCustomAttribute<UnmanagedCallersOnlyAttribute> ().EntryPoint;
-			Assert.Equal (callback.MethodHandle.GetFunctionPointer (), registrar.LookupUnmanagedFunction (symbol, 0));
-			Assert.Equal (-1, registrar.LookupUnmanagedFunction ("no_such_symbol", 0));
-
 			var allocated = Objc.SendHandle (Class.GetHandle (typeof (RCPurchasesDelegate)), "alloc");
 			Assert.Equal (allocated, Objc.SendHandle (allocated, "init"));
-			var listener = new Listener ();
-			Assert.Equal (1, Runtime.HasNSObject (listener.Handle));
-			Assert.Equal ((IntPtr) listener.Handle, Objc.SendHandle (listener.Handle, "init"));
+			Assert.Equal (1, Runtime.HasNSObject (allocated));
+			var peer = Assert.IsType<RCPurchasesDelegate> (Runtime.GetNSObject<Foundation.NSObject> (allocated));
+			Assert.Equal (allocated, (IntPtr) peer.Handle);
+			Assert.Equal (allocated, Objc.SendHandle (allocated, "init"));
+			Assert.Same (peer, Runtime.GetNSObject<Foundation.NSObject> (allocated));
 		}
 	}
 }

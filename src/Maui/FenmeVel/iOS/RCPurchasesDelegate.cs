@@ -81,10 +81,9 @@ namespace Maui.FenmeVel.iOS {
 		}
 
 		/// <summary>Constructs an instance of <see cref="RCPurchasesDelegate" />. For internal use only.</summary>
-		internal RCPurchasesDelegate (IntPtr ptr, ObjCRuntime.IManagedRegistrar registrar) : this () {
-			// Runs after this(), which has already sent init, and then replaces the handle with
-			// the native pointer that was passed in.
-			this.handle = (NativeHandle) ptr;
+		internal RCPurchasesDelegate (IntPtr ptr, ObjCRuntime.IManagedRegistrar registrar) : this ((NativeHandle) ptr) {
+			// Built around the native pointer that was passed in, which this(handle) registers as
+			// the instance's peer, so no second native object is made.
 			flags = Flags.NativeRef;
 		}
 
