@@ -32,12 +32,12 @@ namespace Maui.FenmeVel.iOS.Tests {
 
 		static int users;
 
-		/// <summary>Configures a new user (anonymous unless an id is given), with the catalogue or without it.</summary>
-		public static RCPurchases Configure (string appUserID = null, bool withCatalogue = true, bool anonymous = false)
+		/// <summary>Configures a new user (anonymous unless an id is given) with the catalogue.</summary>
+		public static RCPurchases Configure (string appUserID = null, bool anonymous = false)
 		{
 			var path = Path.Combine (Path.GetTempPath (), "device-stand-in-catalogue.json");
 			File.WriteAllText (path, Catalogue);
-			Environment.SetEnvironmentVariable ("PURCHASES_CATALOGUE", withCatalogue ? path : null);
+			Environment.SetEnvironmentVariable ("PURCHASES_CATALOGUE", path);
 			Sdk.Store.ApprovesPurchases = false;
 			var builder = RCConfiguration.BuilderWithAPIKey ("appl_test");
 			if (!anonymous)

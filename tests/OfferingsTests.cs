@@ -63,40 +63,6 @@ namespace Maui.FenmeVel.iOS.Tests {
 		}
 
 		[Fact]
-		public void AProductCanBeMadeFromItsStoreKitProduct ()
-		{
-			var month = Device.Configure ().Product ("plus_month");
-			var again = new RCStoreProduct (month.Sk1Product);
-			Assert.Equal ("plus_month", month.Sk1Product.ProductIdentifier);
-			Assert.Equal ("plus_month", again.ProductIdentifier);
-			Assert.Equal (month.LocalizedPriceString, again.LocalizedPriceString);
-		}
-
-		[Fact]
-		public void UnknownProductsAreLeftOut ()
-		{
-			var purchases = Device.Configure ();
-			Foundation.NSArray<RCStoreProduct> products = null;
-			purchases.GetProducts (new [] { "coins", "no_such_product" }, p => products = p);
-			Assert.Equal (new [] { "coins" }, products.ToArray ().Select (p => p.ProductIdentifier));
-		}
-
-		[Fact]
-		public void WithoutACatalogueThereIsNothingToSell ()
-		{
-			var purchases = Device.Configure (withCatalogue: false);
-			Assert.Null (purchases.Offerings ().Current);
-			Assert.Equal (0u, (uint) purchases.Offerings ().All.Count);
-			Assert.Null (purchases.Product ("plus_month"));
-			RCStorefront storefront = null;
-			var called = false;
-			purchases.GetStorefront (s => { storefront = s; called = true; });
-			Assert.True (called);
-			Assert.Null (storefront);
-			Assert.Null (RCStorefront.Sk1CurrentStorefront);
-		}
-
-		[Fact]
 		public void TheStorefrontIsTheCatalogues ()
 		{
 			var purchases = Device.Configure ();

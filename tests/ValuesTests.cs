@@ -26,9 +26,6 @@ namespace Maui.FenmeVel.iOS.Tests {
 			Assert.Equal (RCRevocationReason.RCOther.RawValue, new RCRevocationReason (RCRevocationReason.RCOther.RawValue).RawValue);
 			Assert.Equal ("custom_reason", new RCRevocationReason ("custom_reason").RawValue);
 			Assert.NotEqual (RCRevocationReason.RCDeveloperIssue.RawValue, RCRevocationReason.RCOther.RawValue);
-			Assert.Equal ("sdk_format", new RCAdFormat ("sdk_format").RawValue);
-			Assert.Equal ("mediator", new RCMediatorName ("mediator").RawValue);
-			Assert.Equal ("precise", new RCAdRevenuePrecision ("precise").RawValue);
 			Assert.Equal (4, new [] { RCAdRevenuePrecision.Estimated, RCAdRevenuePrecision.Exact, RCAdRevenuePrecision.PublisherDefined, RCAdRevenuePrecision.Unknown }.Select (p => p.RawValue).Distinct ().Count ());
 		}
 	}

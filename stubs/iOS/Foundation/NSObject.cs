@@ -21,11 +21,6 @@ namespace Foundation {
 			NativeRef = 2,
 		}
 
-		public NSObject () : this (NSObjectFlag.Empty)
-		{
-			InitializeHandle (Messaging.Send (Handle, "init"), "init");
-		}
-
 		/// <summary>Allocates the native object of this managed type's class; an init follows.</summary>
 		protected NSObject (NSObjectFlag x)
 		{
@@ -76,11 +71,6 @@ namespace Foundation {
 		}
 
 		protected virtual void Dispose (bool disposing) { }
-	}
-
-	/// <summary>The stand-in's own messages to native objects.</summary>
-	static class Messaging {
-		public static NativeHandle Send (NativeHandle receiver, string selector) => Objc.SendHandle (receiver, selector);
 	}
 
 	public enum ArgumentSemantic {

@@ -14,7 +14,6 @@ namespace Foundation {
 		protected internal NSString (NativeHandle handle) : base (handle) { }
 		public override bool Equals (object obj) => obj is NSString s && s.ToString () == ToString ();
 		public override int GetHashCode () => ToString ().GetHashCode ();
-		public static explicit operator string (NSString value) => value?.ToString ();
 	}
 
 	[Register ("NSNumber", true)]
@@ -119,7 +118,6 @@ namespace Foundation {
 		public nuint Count => (nuint) Items.Length;
 		public T GetItem<T> (nuint index) where T : NSObject => Runtime.GetNSObject<T> (Items [(int) index]);
 		public static NSArray FromStrings (params string [] items) => new NSArray ((NativeHandle) Objc.New ("NSArray", items.Select (s => (nint) CoreFoundation.CFString.CreateNative (s)).ToArray ()));
-		public static NSArray FromNSObjects (params NSObject [] items) => new NSArray ((NativeHandle) Objc.New ("NSArray", items.Select (o => (nint) o.GetHandle ()).ToArray ()));
 		public static T [] ArrayFromHandle<T> (NativeHandle handle) where T : NSObject => handle == NativeHandle.Zero ? null : ((nint []) Objc.Get (handle).State).Select (h => Runtime.GetNSObject<T> (h)).ToArray ();
 	}
 

@@ -12,14 +12,8 @@ namespace ObjCRuntime {
 		{
 			DefineClass ("NSObject", null)
 				.DefStatic ("alloc", (nint cls) => Alloc (ClassAt (cls)))
-				.DefStatic ("new", (nint cls) => SendHandle (Alloc (ClassAt (cls)), "init"))
 				.Def ("init", (nint self) => self)
-				.Def ("hash", (nint self) => (nuint) self)
-				.Def ("isEqual:", (nint self, nint other) => (byte) (IsEqual (self, other) ? 1 : 0))
-				.Def ("respondsToSelector:", (nint self, nint sel) => (byte) (RespondsTo (self, SelName (sel)) ? 1 : 0))
-				.Def ("retain", (nint self) => self)
-				.Def ("release", (nint self) => { })
-				.Def ("autorelease", (nint self) => self);
+				.Def ("hash", (nint self) => (nuint) self);
 			foreach (var name in new [] { "NSString", "NSNumber", "NSArray", "NSDictionary", "NSSet", "NSDate", "NSURL", "NSError", "NSLocale", "NSNumberFormatter", "NSUserDefaults", "SKProduct", "SKProductDiscount", "SKStorefront", "SKPaymentDiscount" })
 				DefineClass (name);
 			DefineClass ("NSDecimalNumber", "NSNumber");

@@ -16,8 +16,6 @@ namespace ObjCRuntime {
 
 		public static implicit operator IntPtr (NativeHandle value) => value.handle;
 		public static implicit operator NativeHandle (IntPtr value) => new NativeHandle (value);
-		public static unsafe explicit operator void* (NativeHandle value) => (void*) value.handle;
-		public static unsafe explicit operator NativeHandle (void* value) => new NativeHandle ((IntPtr) value);
 
 		public static bool operator == (NativeHandle left, NativeHandle right) => left.handle == right.handle;
 		public static bool operator != (NativeHandle left, NativeHandle right) => left.handle != right.handle;

@@ -22,16 +22,16 @@ namespace Sdk {
 				.Def ("objectForKeyedSubscript:", (nint self, nint key) => Entry (self, "all", key))
 				.Getters ("active", "activeInAnyEnvironment", "activeInCurrentEnvironment", "all", "verification");
 			Objc.DefineClass ("RCEntitlementInfo")
-				.Getters ("identifier", "periodType", "latestPurchaseDate", "expirationDate", "store", "productIdentifier")
-				.Flags ("isActive", "willRenew");
+				.Getters ("latestPurchaseDate", "expirationDate", "productIdentifier")
+				.Flags ("isActive");
 			Objc.DefineClass ("RCSubscriptionInfo")
 				.Getters ("productIdentifier", "store", "displayName", "periodType", "purchaseDate", "originalPurchaseDate", "expiresDate",
 					"unsubscribeDetectedAt", "billingIssuesDetectedAt", "refundedAt", "productPlanIdentifier", "price", "ownershipType",
 					"storeTransactionId", "managementURL", "gracePeriodExpiresDate", "autoResumeDate")
 				.Flags ("isSandbox", "willRenew", "isActive");
-			Objc.DefineClass ("RCProductPaidPrice").Getters ("currency", "formatted").Doubles ("amount");
-			Objc.DefineClass ("RCStoreTransaction").Getters ("productIdentifier", "purchaseDate", "transactionIdentifier", "quantity");
-			Objc.DefineClass ("RCNonSubscriptionTransaction").Getters ("productIdentifier", "purchaseDate", "transactionIdentifier");
+			Objc.DefineClass ("RCProductPaidPrice").Getters ("currency").Doubles ("amount");
+			Objc.DefineClass ("RCStoreTransaction").Getters ("productIdentifier", "purchaseDate", "quantity");
+			Objc.DefineClass ("RCNonSubscriptionTransaction").Getters ("productIdentifier");
 		}
 
 		/// <summary>The user's customer info as of now: entitlements, subscriptions and purchases, all from the purchases the user made.</summary>
@@ -59,7 +59,7 @@ namespace Sdk {
 				["nonConsumablePurchases"] = Strings (others.Select (p => p.Product.Identifier)),
 				["nonSubscriptionTransactions"] = Array (others.Select (Transaction)),
 				["nonSubscriptions"] = Array (others.Select (p => Objc.New ("RCNonSubscriptionTransaction", new Fields {
-					["productIdentifier"] = Str (p.Product.Identifier), ["purchaseDate"] = Date (p.Date), ["transactionIdentifier"] = Str (p.TransactionId),
+					["productIdentifier"] = Str (p.Product.Identifier),
 				}))),
 				["subscriptionsByProductIdentifier"] = Dictionary (subscriptions.GroupBy (p => p.Product.Identifier)
 					.Select (g => (g.Key, Subscription (g.First (), g.Last (), user)))),
@@ -91,13 +91,9 @@ namespace Sdk {
 			var mine = bought.Where (p => e.Products.Contains (p.Product.Identifier)).ToList ();
 			var latest = mine.LastOrDefault (p => p.IsActive) ?? mine.LastOrDefault ();
 			return Objc.New ("RCEntitlementInfo", new Fields {
-				["identifier"] = Str (e.Identifier),
 				["isActive"] = latest?.IsActive == true,
-				["willRenew"] = latest?.IsActive == true && ProductType (latest.Product) == 3,
-				["periodType"] = (nint) 0,
 				["latestPurchaseDate"] = Date (latest?.Date),
 				["expirationDate"] = Date (latest?.Expires),
-				["store"] = (nint) 0,
 				["productIdentifier"] = Str (latest?.Product.Identifier ?? e.Products.FirstOrDefault () ?? ""),
 			});
 		}
@@ -107,7 +103,7 @@ namespace Sdk {
 		{
 			var p = latest.Product;
 			var price = Objc.New ("RCProductPaidPrice", new Fields {
-				["currency"] = Str (p.Currency), ["amount"] = (double) p.Price, ["formatted"] = Str (Format (p.Price, p.Currency)),
+				["currency"] = Str (p.Currency), ["amount"] = (double) p.Price,
 			});
 			return Objc.New ("RCSubscriptionInfo", new Fields {
 				["productIdentifier"] = Str (p.Identifier),
@@ -131,7 +127,6 @@ namespace Sdk {
 		public static nint Transaction (Purchase p) => Once (p, () => Objc.New ("RCStoreTransaction", new Fields {
 			["productIdentifier"] = Str (p.Product.Identifier),
 			["purchaseDate"] = Date (p.Date),
-			["transactionIdentifier"] = Str (p.TransactionId),
 			["quantity"] = (nint) 1,
 		}));
 	}

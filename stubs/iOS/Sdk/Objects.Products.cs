@@ -29,7 +29,7 @@ namespace Sdk {
 				.Def ("packageType", (nint self) => PackageType (Pkg (self)?.Package.Type))
 				.Def ("storeProduct", (nint self) => Pkg (self) is PackageState s ? StoreProduct (s.Product) : 0)
 				.Def ("presentedOfferingContext", (nint self) => Objc.New ("RCPresentedOfferingContext", new Fields { ["offeringIdentifier"] = Str (Pkg (self)?.Offering) }));
-			Objc.DefineClass ("RCPresentedOfferingContext").Getters ("offeringIdentifier", "placementIdentifier", "targetingContext");
+			Objc.DefineClass ("RCPresentedOfferingContext").Getters ("offeringIdentifier");
 			Objc.DefineClass ("RCTargetingContext")
 				.Def ("initWithRevision:ruleId:", (nint self, nint revision, nint rule) => Init (self, new Fields { ["revision"] = revision, ["ruleId"] = rule }))
 				.Getters ("revision", "ruleId");
@@ -65,11 +65,7 @@ namespace Sdk {
 				.Def ("sk1Product", (nint self) => SkProduct (P (self)));
 			Objc.DefineClass ("RCStoreProductDiscount")
 				.Def ("offerIdentifier", (nint self) => Str (D (self).Discount.Identifier))
-				.Def ("currencyCode", (nint self) => Str (D (self).Product.Currency))
-				.Def ("price", (nint self) => Decimal (D (self).Discount.Price))
-				.Def ("localizedPriceString", (nint self) => Str (Format (D (self).Discount.Price, D (self).Product.Currency)))
 				.Def ("paymentMode", (nint self) => PaymentMode (D (self).Discount.PaymentMode))
-				.Def ("subscriptionPeriod", (nint self) => Period (D (self).Discount.Period))
 				.Def ("numberOfPeriods", (nint self) => (nint) D (self).Discount.NumberOfPeriods)
 				.Def ("type", (nint self) => (nint) D (self).Type)
 				.Def ("sk1Discount", (nint self) => SkDiscount (D (self).Product, D (self).Discount, D (self).Type));
@@ -87,7 +83,7 @@ namespace Sdk {
 			Objc.DefineClass ("RCPromotionalOffer")
 				.Def ("discount", (nint self) => Discount (D (self).Product, D (self).Discount, 1))
 				.Def ("signedData", (nint self) => { lock (gate) return signedData.GetValueOrDefault (self); });
-			Objc.DefineClass ("RCPromotionalOfferSignedData").Getters ("identifier", "keyIdentifier", "signature");
+			Objc.DefineClass ("RCPromotionalOfferSignedData").Getters ("identifier", "signature");
 			Objc.DefineClass ("RCWinBackOffer")
 				.Def ("discount", (nint self) => Discount (D (self).Product, D (self).Discount, 2));
 		}
@@ -154,10 +150,10 @@ namespace Sdk {
 		/// <summary>A promotional offer for the current user, with its signed data.</summary>
 		public static nint PromotionalOffer (Product p, Discount d)
 		{
-			var (key, _, signature, _) = Sign (p, d);
+			var (_, _, signature, _) = Sign (p, d);
 			var offer = Objc.New ("RCPromotionalOffer", new DiscountState { Product = p, Discount = d, Type = 1 });
 			lock (gate)
-				signedData [offer] = Objc.New ("RCPromotionalOfferSignedData", new Fields { ["identifier"] = Str (d.Identifier), ["keyIdentifier"] = Str (key), ["signature"] = Str (signature) });
+				signedData [offer] = Objc.New ("RCPromotionalOfferSignedData", new Fields { ["identifier"] = Str (d.Identifier), ["signature"] = Str (signature) });
 			return offer;
 		}
 

@@ -26,13 +26,16 @@ namespace Sdk {
 			Constants ("RCAdRevenuePrecision", ("estimated", "estimated"), ("exact", "exact"), ("publisherDefined", "publisher_defined"), ("unknown", "unknown"));
 			Constants ("RCMediatorName", ("adMob", "AdMob"), ("appLovin", "AppLovin"));
 			Constants ("RCAdFormat", ("banner", "banner"), ("interstitial", "interstitial"), ("rewarded", "rewarded"), ("other", "other"));
+			foreach (var name in new [] { "RCRevocationReason", "RCAdRevenuePrecision" })
+				Objc.FindClass (name).Def ("initWithRawValue:", (nint self, nint raw) => Init (self, CFString.FromHandle (raw)));
 			foreach (var name in new [] { "RCAdOpened", "RCAdDisplayed", "RCAdLoaded", "RCAdRevenue" })
 				Objc.DefineClass (name)
-					.Def ("initWithNetworkName:mediatorName:adFormat:placement:adUnitId:impressionId:", (nint self, nint network, nint mediator, nint format, nint placement, nint unit, nint impression) =>
-						Init (self, Ad (network, mediator, format, placement, unit, impression)))
 					.Def ("initWithNetworkName:mediatorName:adFormat:adUnitId:impressionId:", (nint self, nint network, nint mediator, nint format, nint unit, nint impression) =>
 						Init (self, Ad (network, mediator, format, 0, unit, impression)))
 					.Getters ("networkName", "mediatorName", "adFormat", "placement", "adUnitId", "impressionId");
+			Objc.FindClass ("RCAdOpened")
+				.Def ("initWithNetworkName:mediatorName:adFormat:placement:adUnitId:impressionId:", (nint self, nint network, nint mediator, nint format, nint placement, nint unit, nint impression) =>
+					Init (self, Ad (network, mediator, format, placement, unit, impression)));
 			Objc.FindClass ("RCAdRevenue")
 				.Def ("initWithNetworkName:mediatorName:adFormat:placement:adUnitId:impressionId:revenueMicros:currency:precision:", (nint self, nint network, nint mediator, nint format, nint placement, nint unit, nint impression, nint micros, nint currency, nint precision) =>
 					Init (self, Revenue (Ad (network, mediator, format, placement, unit, impression), micros, currency, precision)))
@@ -40,11 +43,9 @@ namespace Sdk {
 					Init (self, Revenue (Ad (network, mediator, format, 0, unit, impression), micros, currency, precision)))
 				.Getters ("revenueMicros", "currency", "precision");
 			Objc.DefineClass ("RCAdFailedToLoad")
-				.Def ("initWithMediatorName:adFormat:placement:adUnitId:mediatorErrorCode:", (nint self, nint mediator, nint format, nint placement, nint unit, nint code) =>
-					Init (self, new Fields { ["mediatorName"] = mediator, ["adFormat"] = format, ["placement"] = placement, ["adUnitId"] = unit, ["mediatorErrorCode"] = code }))
 				.Def ("initWithMediatorName:adFormat:adUnitId:mediatorErrorCode:", (nint self, nint mediator, nint format, nint unit, nint code) =>
 					Init (self, new Fields { ["mediatorName"] = mediator, ["adFormat"] = format, ["adUnitId"] = unit, ["mediatorErrorCode"] = code }))
-				.Getters ("mediatorName", "adFormat", "placement", "adUnitId", "mediatorErrorCode");
+				.Getters ("mediatorName", "adFormat", "adUnitId", "mediatorErrorCode");
 			Objc.DefineClass ("RCCustomPaywallImpressionParams")
 				.Def ("initWithPaywallId:", (nint self, nint paywall) => Init (self, new Fields { ["paywallId"] = paywall }))
 				.Def ("initWithPaywallId:offeringId:", (nint self, nint paywall, nint offering) => Init (self, new Fields { ["paywallId"] = paywall, ["offeringId"] = offering }))
@@ -177,13 +178,11 @@ namespace Sdk {
 			return ad;
 		}
 
-		/// <summary>A class of typed string constants: initWithRawValue:, rawValue, and its named instances as class properties.</summary>
+		/// <summary>A class of typed string constants: rawValue, and its named instances as class properties.</summary>
 		static void Constants (string className, params (string selector, string raw) [] values)
 		{
 			var cls = Objc.DefineClass (className)
-				.Def ("initWithRawValue:", (nint self, nint raw) => Init (self, CFString.FromHandle (raw)))
-				.Def ("rawValue", (nint self) => Str (Objc.State<string> (self)))
-				.Def ("hash", (nint self) => (nuint) (uint) (Objc.State<string> (self)?.GetHashCode () ?? 0));
+				.Def ("rawValue", (nint self) => Str (Objc.State<string> (self)));
 			foreach (var (selector, raw) in values)
 				cls.DefStatic (selector, (nint c) => Once ((className, raw), () => Objc.New (className, raw)));
 		}

@@ -35,13 +35,9 @@ namespace Sdk {
 			Objc.DefineClass ("RCConfiguration")
 				.DefStatic ("builderWithAPIKey:", (nint cls, nint key) => Objc.New ("RCConfigurationBuilder", new Settings { ["withApiKey:"] = CFString.FromHandle (key) }));
 			Objc.DefineClass ("RCDangerousSettings")
-				.Def ("init", (nint self) => Init (self, true))
-				.Def ("initWithAutoSyncPurchases:", (nint self, byte auto) => Init (self, auto != 0))
-				.Def ("autoSyncPurchases", (nint self) => (byte) (Objc.Get (self).State is true ? 1 : 0));
+				.Def ("initWithAutoSyncPurchases:", (nint self, byte auto) => Init (self, auto != 0));
 			Objc.DefineClass ("RCPlatformInfo")
-				.Def ("initWithFlavor:version:", (nint self, nint flavor, nint version) => Init (self, new [] { CFString.FromHandle (flavor), CFString.FromHandle (version) }))
-				.Def ("flavor", (nint self) => Objects.Str (Objc.State<string []> (self) [0]))
-				.Def ("version", (nint self) => Objects.Str (Objc.State<string []> (self) [1]));
+				.Def ("initWithFlavor:version:", (nint self, nint flavor, nint version) => Init (self, new [] { CFString.FromHandle (flavor), CFString.FromHandle (version) }));
 
 			Objc.DefineClass ("RCPurchases")
 				.DefStatic ("configureWithConfiguration:", (nint cls, nint configuration) => Configure (Objc.State<Settings> (configuration)))

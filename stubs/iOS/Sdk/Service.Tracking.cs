@@ -1,4 +1,4 @@
-// Stand-in for the native purchases SDK's attribution and tracking: subscriber attributes, ad events and custom paywall impressions, recorded and logged.
+// Stand-in for the native purchases SDK's attribution and tracking: subscriber attributes recorded, ad events and custom paywall impressions logged.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -9,9 +9,6 @@ using ObjCRuntime;
 
 namespace Sdk {
 	static partial class Service {
-		/// <summary>The ad events and paywall impressions tracked, in order, with their fields.</summary>
-		internal static readonly List<(string Event, Dictionary<string, string> Fields)> Tracked = new ();
-
 		static void RegisterTracking ()
 		{
 			Objc.DefineClass ("RCAttribution")
@@ -24,7 +21,7 @@ namespace Sdk {
 			string [] ad = { "networkName", "mediatorName", "adFormat", "placement", "adUnitId", "impressionId" };
 			var tracker = Objc.DefineClass ("RCAdTracker")
 				.Def ("trackAdRevenue:", (nint self, nint data) => Track ("adRevenue", Fields (data, ad.Concat (new [] { "revenueMicros", "currency", "precision" }))))
-				.Def ("trackAdFailedToLoad:", (nint self, nint data) => Track ("adFailedToLoad", Fields (data, new [] { "mediatorName", "adFormat", "placement", "adUnitId", "mediatorErrorCode" })));
+				.Def ("trackAdFailedToLoad:", (nint self, nint data) => Track ("adFailedToLoad", Fields (data, new [] { "mediatorName", "adFormat", "adUnitId", "mediatorErrorCode" })));
 			foreach (var kind in new [] { "Opened", "Displayed", "Loaded" })
 				tracker.Def ($"trackAd{kind}:", (nint self, nint data) => Track ("ad" + kind, Fields (data, ad)));
 
@@ -50,8 +47,6 @@ namespace Sdk {
 
 		static void Track (string name, Dictionary<string, string> fields)
 		{
-			lock (Tracked)
-				Tracked.Add ((name, fields));
 			Log (Level.Debug, $"Tracked {name} for {User.Id}: " + string.Join (", ", fields.Select (f => $"{f.Key}={f.Value}")));
 		}
 

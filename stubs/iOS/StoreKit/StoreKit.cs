@@ -8,13 +8,11 @@ namespace StoreKit {
 	[Register ("SKProduct", true)]
 	public class SKProduct : NSObject {
 		protected internal SKProduct (NativeHandle handle) : base (handle) { }
-		public string ProductIdentifier => CoreFoundation.CFString.FromHandle (Objc.State<Dictionary<string, nint>> (Handle) ["productIdentifier"]);
 	}
 
 	[Register ("SKProductDiscount", true)]
 	public class SKProductDiscount : NSObject {
 		protected internal SKProductDiscount (NativeHandle handle) : base (handle) { }
-		public string Identifier => CoreFoundation.CFString.FromHandle (Objc.State<Dictionary<string, nint>> (Handle) ["identifier"]);
 	}
 
 	[Register ("SKStorefront", true)]

@@ -83,7 +83,7 @@ objc_stub_set_lookup:
 
 #elif defined(__aarch64__)
 
-	/* aarch64 returns large structs through x8, so the _stret senders are the plain ones. */
+	/* aarch64 returns large structs through x8 from the plain senders; the binding sends no _stret there. */
 	.macro SENDER name, kind
 	.globl \name
 	.type \name, %function
@@ -122,8 +122,6 @@ objc_stub_set_lookup:
 
 	SENDER objc_msgSend, 0
 	SENDER objc_msgSendSuper, 1
-	SENDER objc_msgSend_stret, 0
-	SENDER objc_msgSendSuper_stret, 1
 
 #else
 #error "objc stand-in: unsupported architecture"

@@ -215,14 +215,6 @@ namespace Maui.FenmeVel.iOS {
 		// @property (readonly, nonatomic, copy) NSString * _Nonnull offeringIdentifier;
 		[Export ("offeringIdentifier")]
 		string OfferingIdentifier { get; }
-
-		// @property (readonly, nonatomic, copy) NSString * _Nullable placementIdentifier;
-		[NullAllowed, Export ("placementIdentifier")]
-		string PlacementIdentifier { get; }
-
-		// @property (readonly, nonatomic, strong) RCTargetingContext * _Nullable targetingContext;
-		[NullAllowed, Export ("targetingContext", ArgumentSemantic.Strong)]
-		RCTargetingContext TargetingContext { get; }
 	}
 
 	// @interface RCStoreTransaction : NSObject
@@ -237,10 +229,6 @@ namespace Maui.FenmeVel.iOS {
 		[Export ("purchaseDate", ArgumentSemantic.Copy)]
 		NSDate PurchaseDate { get; }
 
-		// @property (readonly, nonatomic, copy) NSString * _Nonnull transactionIdentifier;
-		[Export ("transactionIdentifier")]
-		string TransactionIdentifier { get; }
-
 		// @property (readonly, nonatomic) NSInteger quantity;
 		[Export ("quantity")]
 		nint Quantity { get; }
@@ -253,35 +241,15 @@ namespace Maui.FenmeVel.iOS {
 		// @property (readonly, nonatomic, copy) NSString * _Nonnull productIdentifier;
 		[Export ("productIdentifier")]
 		string ProductIdentifier { get; }
-
-		// @property (readonly, nonatomic, copy) NSDate * _Nonnull purchaseDate;
-		[Export ("purchaseDate", ArgumentSemantic.Copy)]
-		NSDate PurchaseDate { get; }
-
-		// @property (readonly, nonatomic, copy) NSString * _Nonnull transactionIdentifier;
-		[Export ("transactionIdentifier")]
-		string TransactionIdentifier { get; }
 	}
 
 	// @interface RCEntitlementInfo : NSObject
 	[BaseType (typeof(NSObject))]
 	[DisableDefaultCtor]
 	interface RCEntitlementInfo {
-		// @property (readonly, nonatomic, copy) NSString * _Nonnull identifier;
-		[Export ("identifier")]
-		string Identifier { get; }
-
 		// @property (readonly, nonatomic) BOOL isActive;
 		[Export ("isActive")]
 		bool IsActive { get; }
-
-		// @property (readonly, nonatomic) BOOL willRenew;
-		[Export ("willRenew")]
-		bool WillRenew { get; }
-
-		// @property (readonly, nonatomic) enum RCPeriodType periodType;
-		[Export ("periodType")]
-		RCPeriodType PeriodType { get; }
 
 		// @property (readonly, nonatomic, copy) NSDate * _Nullable latestPurchaseDate;
 		[NullAllowed, Export ("latestPurchaseDate", ArgumentSemantic.Copy)]
@@ -290,10 +258,6 @@ namespace Maui.FenmeVel.iOS {
 		// @property (readonly, nonatomic, copy) NSDate * _Nullable expirationDate;
 		[NullAllowed, Export ("expirationDate", ArgumentSemantic.Copy)]
 		NSDate ExpirationDate { get; }
-
-		// @property (readonly, nonatomic) enum RCStore store;
-		[Export ("store")]
-		RCStore Store { get; }
 
 		// @property (readonly, nonatomic, copy) NSString * _Nonnull productIdentifier;
 		[Export ("productIdentifier")]
@@ -308,25 +272,9 @@ namespace Maui.FenmeVel.iOS {
 		[NullAllowed, Export ("offerIdentifier")]
 		string OfferIdentifier { get; }
 
-		// @property (readonly, nonatomic, copy) NSString * _Nullable currencyCode;
-		[NullAllowed, Export ("currencyCode")]
-		string CurrencyCode { get; }
-
-		// @property (readonly, nonatomic, strong) NSDecimalNumber * _Nonnull price;
-		[Export ("price", ArgumentSemantic.Strong)]
-		NSDecimalNumber Price { get; }
-
-		// @property (readonly, nonatomic, copy) NSString * _Nonnull localizedPriceString;
-		[Export ("localizedPriceString")]
-		string LocalizedPriceString { get; }
-
 		// @property (readonly, nonatomic) enum RCPaymentMode paymentMode;
 		[Export ("paymentMode")]
 		RCPaymentMode PaymentMode { get; }
-
-		// @property (readonly, nonatomic, strong) RCSubscriptionPeriod * _Nonnull subscriptionPeriod;
-		[Export ("subscriptionPeriod", ArgumentSemantic.Strong)]
-		RCSubscriptionPeriod SubscriptionPeriod { get; }
 
 		// @property (readonly, nonatomic) NSInteger numberOfPeriods;
 		[Export ("numberOfPeriods")]
@@ -361,10 +309,6 @@ namespace Maui.FenmeVel.iOS {
 		// @property (readonly, nonatomic, copy) NSString * _Nonnull identifier;
 		[Export ("identifier")]
 		string Identifier { get; }
-
-		// @property (readonly, nonatomic, copy) NSString * _Nonnull keyIdentifier;
-		[Export ("keyIdentifier")]
-		string KeyIdentifier { get; }
 
 		// @property (readonly, nonatomic, copy) NSString * _Nonnull signature;
 		[Export ("signature")]
@@ -413,10 +357,6 @@ namespace Maui.FenmeVel.iOS {
 		// @property (readonly, nonatomic) double amount;
 		[Export ("amount")]
 		double Amount { get; }
-
-		// @property (readonly, nonatomic, copy) NSString * _Nonnull formatted;
-		[Export ("formatted")]
-		string Formatted { get; }
 	}
 
 	// @interface RCPlatformInfo : NSObject
@@ -426,26 +366,15 @@ namespace Maui.FenmeVel.iOS {
 		// -(instancetype _Nonnull)initWithFlavor:(NSString * _Nonnull)flavor version:(NSString * _Nonnull)version;
 		[Export ("initWithFlavor:version:")]
 		NativeHandle Constructor (string flavor, string version);
-
-		// @property (readonly, nonatomic, copy) NSString * _Nonnull flavor;
-		[Export ("flavor")]
-		string Flavor { get; }
-
-		// @property (readonly, nonatomic, copy) NSString * _Nonnull version;
-		[Export ("version")]
-		string Version { get; }
 	}
 
 	// @interface RCDangerousSettings : NSObject
 	[BaseType (typeof(NSObject))]
+	[DisableDefaultCtor]
 	interface RCDangerousSettings {
 		// -(instancetype _Nonnull)initWithAutoSyncPurchases:(BOOL)autoSyncPurchases;
 		[Export ("initWithAutoSyncPurchases:")]
 		NativeHandle Constructor (bool autoSyncPurchases);
-
-		// @property (readonly, nonatomic) BOOL autoSyncPurchases;
-		[Export ("autoSyncPurchases")]
-		bool AutoSyncPurchases { get; }
 	}
 
 	// @interface RCAttribution : NSObject
@@ -465,11 +394,6 @@ namespace Maui.FenmeVel.iOS {
 	[BaseType (typeof(NSObject))]
 	[DisableDefaultCtor]
 	interface RCMediatorName {
-		// -(instancetype)initWithRawValue:(NSString * _Nonnull)rawValue;
-		[Export ("initWithRawValue:")]
-		[DesignatedInitializer]
-		NativeHandle Constructor (string rawValue);
-
 		// @property (readonly, nonatomic, copy) NSString * _Nonnull rawValue;
 		[Export ("rawValue")]
 		string RawValue { get; }
@@ -489,11 +413,6 @@ namespace Maui.FenmeVel.iOS {
 	[BaseType (typeof(NSObject))]
 	[DisableDefaultCtor]
 	interface RCAdFormat {
-		// -(instancetype)initWithRawValue:(NSString * _Nonnull)rawValue;
-		[Export ("initWithRawValue:")]
-		[DesignatedInitializer]
-		NativeHandle Constructor (string rawValue);
-
 		// @property (readonly, nonatomic, copy) NSString * _Nonnull rawValue;
 		[Export ("rawValue")]
 		string RawValue { get; }
@@ -523,117 +442,26 @@ namespace Maui.FenmeVel.iOS {
 	[BaseType (typeof(NSObject))]
 	[DisableDefaultCtor]
 	interface RCAdDisplayed {
-		// -(instancetype _Nonnull)initWithNetworkName:(NSString * _Nonnull)networkName mediatorName:(RCMediatorName _Nonnull)mediatorName adFormat:(RCAdFormat _Nonnull)adFormat placement:(NSString * _Nullable)placement adUnitId:(NSString * _Nonnull)adUnitId impressionId:(NSString * _Nonnull)impressionId __attribute__((objc_designated_initializer));
-		[Export ("initWithNetworkName:mediatorName:adFormat:placement:adUnitId:impressionId:")]
-		[DesignatedInitializer]
-		NativeHandle Constructor ([NullAllowed] string networkName, RCMediatorName mediatorName, RCAdFormat adFormat, [NullAllowed] string placement, string adUnitId, string impressionId);
-
 		// -(instancetype _Nonnull)initWithNetworkName:(NSString * _Nonnull)networkName mediatorName:(RCMediatorName _Nonnull)mediatorName adFormat:(RCAdFormat _Nonnull)adFormat adUnitId:(NSString * _Nonnull)adUnitId impressionId:(NSString * _Nonnull)impressionId;
 		[Export ("initWithNetworkName:mediatorName:adFormat:adUnitId:impressionId:")]
 		NativeHandle Constructor ([NullAllowed] string networkName, RCMediatorName mediatorName, RCAdFormat adFormat, string adUnitId, string impressionId);
-
-		// @property (readonly, nonatomic, strong) RCAdFormat _Nonnull adFormat;
-		[Export ("adFormat", ArgumentSemantic.Strong)]
-		RCAdFormat AdFormat { get; }
-
-		// @property (readonly, nonatomic, copy) NSString * _Nonnull adUnitId;
-		[Export ("adUnitId")]
-		string AdUnitId { get; }
-
-		// @property (readonly, nonatomic) NSUInteger hash;
-		[Export ("hash")]
-		nuint Hash { get; }
-
-		// @property (readonly, copy, nonatomic) NSString * _Nonnull impressionId;
-		[Export ("impressionId")]
-		string ImpressionId { get; }
-
-		// @property (readonly, nonatomic, strong) RCMediatorName _Nonnull mediatorName;
-		[Export ("mediatorName", ArgumentSemantic.Strong)]
-		RCMediatorName MediatorName { get; }
-
-		// @property (readonly, copy, nonatomic) NSString * _Nonnull networkName;
-		[Export ("networkName")]
-		string NetworkName { get; }
-
-		// @property (readonly, copy, nonatomic) NSString * _Nullable placement;
-		[NullAllowed, Export ("placement")]
-		string Placement { get; }
 	}
 
 	// @interface RCAdLoaded : NSObject
 	[BaseType (typeof(NSObject))]
 	[DisableDefaultCtor]
 	interface RCAdLoaded {
-		// -(instancetype _Nonnull)initWithNetworkName:(NSString * _Nonnull)networkName mediatorName:(RCMediatorName _Nonnull)mediatorName adFormat:(RCAdFormat _Nonnull)adFormat placement:(NSString * _Nullable)placement adUnitId:(NSString * _Nonnull)adUnitId impressionId:(NSString * _Nonnull)impressionId __attribute__((objc_designated_initializer));
-		[Export ("initWithNetworkName:mediatorName:adFormat:placement:adUnitId:impressionId:")]
-		[DesignatedInitializer]
-		NativeHandle Constructor ([NullAllowed] string networkName, RCMediatorName mediatorName, RCAdFormat adFormat, [NullAllowed] string placement, string adUnitId, string impressionId);
-
 		// -(instancetype _Nonnull)initWithNetworkName:(NSString * _Nonnull)networkName mediatorName:(RCMediatorName _Nonnull)mediatorName adFormat:(RCAdFormat _Nonnull)adFormat adUnitId:(NSString * _Nonnull)adUnitId impressionId:(NSString * _Nonnull)impressionId;
 		[Export ("initWithNetworkName:mediatorName:adFormat:adUnitId:impressionId:")]
 		NativeHandle Constructor ([NullAllowed] string networkName, RCMediatorName mediatorName, RCAdFormat adFormat, string adUnitId, string impressionId);
-
-		// @property (readonly, nonatomic, strong) RCAdFormat _Nonnull adFormat;
-		[Export ("adFormat", ArgumentSemantic.Strong)]
-		RCAdFormat AdFormat { get; }
-
-		// @property (readonly, nonatomic, copy) NSString * _Nonnull adUnitId;
-		[Export ("adUnitId")]
-		string AdUnitId { get; }
-
-		// @property (readonly, nonatomic) NSUInteger hash;
-		[Export ("hash")]
-		nuint Hash { get; }
-
-		// @property (readonly, copy, nonatomic) NSString * _Nonnull impressionId;
-		[Export ("impressionId")]
-		string ImpressionId { get; }
-
-		// @property (readonly, nonatomic, strong) RCMediatorName _Nonnull mediatorName;
-		[Export ("mediatorName", ArgumentSemantic.Strong)]
-		RCMediatorName MediatorName { get; }
-
-		// @property (readonly, copy, nonatomic) NSString * _Nonnull networkName;
-		[Export ("networkName")]
-		string NetworkName { get; }
-
-		// @property (readonly, copy, nonatomic) NSString * _Nullable placement;
-		[NullAllowed, Export ("placement")]
-		string Placement { get; }
 	}
 
 	// @interface RCAdFailedToLoad : NSObject
 	[BaseType (typeof(NSObject))]
 	[DisableDefaultCtor]
 	interface RCAdFailedToLoad {
-		// -(instancetype _Nonnull)initWithMediatorName:(RCMediatorName _Nonnull)mediatorName adFormat:(RCAdFormat _Nonnull)adFormat placement:(NSString * _Nullable)placement adUnitId:(NSString * _Nonnull)adUnitId mediatorErrorCode:(NSNumber * _Nullable)mediatorErrorCode __attribute__((objc_designated_initializer));
-		[Export ("initWithMediatorName:adFormat:placement:adUnitId:mediatorErrorCode:")]
-		[DesignatedInitializer]
-		NativeHandle Constructor (RCMediatorName mediatorName, RCAdFormat adFormat, [NullAllowed] string placement, string adUnitId, [NullAllowed] NSNumber mediatorErrorCode);
-
 		// -(instancetype _Nonnull)initWithMediatorName:(RCMediatorName _Nonnull)mediatorName adFormat:(RCAdFormat _Nonnull)adFormat adUnitId:(NSString * _Nonnull)adUnitId mediatorErrorCode:(NSNumber * _Nullable)mediatorErrorCode;
 		[Export ("initWithMediatorName:adFormat:adUnitId:mediatorErrorCode:")]
 		NativeHandle Constructor (RCMediatorName mediatorName, RCAdFormat adFormat, string adUnitId, [NullAllowed] NSNumber mediatorErrorCode);
-
-		// @property (readonly, nonatomic, strong) RCMediatorName _Nonnull mediatorName;
-		[Export ("mediatorName", ArgumentSemantic.Strong)]
-		RCMediatorName MediatorName { get; }
-
-		// @property (readonly, nonatomic, strong) RCAdFormat _Nonnull adFormat;
-		[Export ("adFormat", ArgumentSemantic.Strong)]
-		RCAdFormat AdFormat { get; }
-
-		// @property (readonly, copy, nonatomic) NSString * _Nullable placement;
-		[NullAllowed, Export ("placement")]
-		string Placement { get; }
-
-		// @property (readonly, nonatomic, copy) NSString * _Nonnull adUnitId;
-		[Export ("adUnitId")]
-		string AdUnitId { get; }
-
-		// @property (readonly, nonatomic, strong) NSNumber * _Nullable mediatorErrorCode;
-		[NullAllowed, Export ("mediatorErrorCode", ArgumentSemantic.Strong)]
-		NSNumber MediatorErrorCode { get; }
 	}
 }
