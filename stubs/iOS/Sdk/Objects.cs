@@ -28,7 +28,7 @@ namespace Sdk {
 			Constants ("RCAdFormat", ("banner", "banner"), ("interstitial", "interstitial"), ("rewarded", "rewarded"), ("other", "other"));
 			foreach (var name in new [] { "RCRevocationReason", "RCAdRevenuePrecision" })
 				Objc.FindClass (name).Def ("initWithRawValue:", (nint self, nint raw) => Init (self, CFString.FromHandle (raw)));
-			foreach (var name in new [] { "RCAdOpened", "RCAdDisplayed", "RCAdLoaded", "RCAdRevenue" })
+			foreach (var name in new [] { "RCAdOpened", "RCAdDisplayed", "RCAdLoaded" })
 				Objc.DefineClass (name)
 					.Def ("initWithNetworkName:mediatorName:adFormat:adUnitId:impressionId:", (nint self, nint network, nint mediator, nint format, nint unit, nint impression) =>
 						Init (self, Ad (network, mediator, format, 0, unit, impression)))
@@ -36,12 +36,12 @@ namespace Sdk {
 			Objc.FindClass ("RCAdOpened")
 				.Def ("initWithNetworkName:mediatorName:adFormat:placement:adUnitId:impressionId:", (nint self, nint network, nint mediator, nint format, nint placement, nint unit, nint impression) =>
 					Init (self, Ad (network, mediator, format, placement, unit, impression)));
-			Objc.FindClass ("RCAdRevenue")
+			Objc.DefineClass ("RCAdRevenue")
 				.Def ("initWithNetworkName:mediatorName:adFormat:placement:adUnitId:impressionId:revenueMicros:currency:precision:", (nint self, nint network, nint mediator, nint format, nint placement, nint unit, nint impression, nint micros, nint currency, nint precision) =>
 					Init (self, Revenue (Ad (network, mediator, format, placement, unit, impression), micros, currency, precision)))
 				.Def ("initWithNetworkName:mediatorName:adFormat:adUnitId:impressionId:revenueMicros:currency:precision:", (nint self, nint network, nint mediator, nint format, nint unit, nint impression, nint micros, nint currency, nint precision) =>
 					Init (self, Revenue (Ad (network, mediator, format, 0, unit, impression), micros, currency, precision)))
-				.Getters ("revenueMicros", "currency", "precision");
+				.Getters ("networkName", "mediatorName", "adFormat", "placement", "adUnitId", "impressionId", "revenueMicros", "currency", "precision");
 			Objc.DefineClass ("RCAdFailedToLoad")
 				.Def ("initWithMediatorName:adFormat:adUnitId:mediatorErrorCode:", (nint self, nint mediator, nint format, nint unit, nint code) =>
 					Init (self, new Fields { ["mediatorName"] = mediator, ["adFormat"] = format, ["adUnitId"] = unit, ["mediatorErrorCode"] = code }))
