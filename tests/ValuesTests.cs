@@ -26,6 +26,8 @@ namespace Maui.FenmeVel.iOS.Tests {
 			Assert.Equal (RCRevocationReason.RCOther.RawValue, new RCRevocationReason (RCRevocationReason.RCOther.RawValue).RawValue);
 			Assert.Equal ("custom_reason", new RCRevocationReason ("custom_reason").RawValue);
 			Assert.NotEqual (RCRevocationReason.RCDeveloperIssue.RawValue, RCRevocationReason.RCOther.RawValue);
+			Assert.Equal (RCRevocationReason.RCOther.Hash, new RCRevocationReason (RCRevocationReason.RCOther.RawValue).Hash);
+			Assert.NotEqual (RCRevocationReason.RCDeveloperIssue.Hash, RCRevocationReason.RCOther.Hash);
 			Assert.Equal (4, new [] { RCAdRevenuePrecision.Estimated, RCAdRevenuePrecision.Exact, RCAdRevenuePrecision.PublisherDefined, RCAdRevenuePrecision.Unknown }.Select (p => p.RawValue).Distinct ().Count ());
 		}
 	}

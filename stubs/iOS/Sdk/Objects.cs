@@ -27,7 +27,8 @@ namespace Sdk {
 			Constants ("RCMediatorName", ("adMob", "AdMob"), ("appLovin", "AppLovin"));
 			Constants ("RCAdFormat", ("banner", "banner"), ("interstitial", "interstitial"), ("rewarded", "rewarded"), ("other", "other"));
 			foreach (var name in new [] { "RCRevocationReason", "RCAdRevenuePrecision" })
-				Objc.FindClass (name).Def ("initWithRawValue:", (nint self, nint raw) => Init (self, CFString.FromHandle (raw)));
+				Objc.FindClass (name).Def ("initWithRawValue:", (nint self, nint raw) => Init (self, CFString.FromHandle (raw)))
+					.Def ("hash", (nint self) => (nuint) (uint) (Objc.State<string> (self)?.GetHashCode () ?? 0));
 			foreach (var name in new [] { "RCAdOpened", "RCAdDisplayed", "RCAdLoaded" })
 				Objc.DefineClass (name)
 					.Def ("initWithNetworkName:mediatorName:adFormat:adUnitId:impressionId:", (nint self, nint network, nint mediator, nint format, nint unit, nint impression) =>
