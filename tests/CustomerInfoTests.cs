@@ -39,6 +39,11 @@ namespace Maui.FenmeVel.iOS.Tests {
 			Assert.Equal ("EUR", subscription.Price.Currency);
 			Assert.Equal (subscription.ExpiresDate.SecondsSinceReferenceDate, info.ExpirationDateForProductIdentifier ("plus_year").SecondsSinceReferenceDate);
 			Assert.Equal (transaction.PurchaseDate.SecondsSinceReferenceDate, info.PurchaseDateForEntitlement ("plus").SecondsSinceReferenceDate);
+
+			// A shorter product bought later leaves the entitlement on the one that lasts longest.
+			var (_, both, _) = purchases.BuyApproved ("plus_month");
+			Assert.Equal ("plus_year", both.Entitlements.Active [new NSString ("plus")].ProductIdentifier);
+			Assert.Equal (both.LatestExpirationDate.SecondsSinceReferenceDate, both.ExpirationDateForEntitlement ("plus").SecondsSinceReferenceDate);
 		}
 	}
 

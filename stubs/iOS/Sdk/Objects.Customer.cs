@@ -85,11 +85,11 @@ namespace Sdk {
 		static Purchase LatestOf (nint customerInfo, nint productId) =>
 			(Field (customerInfo, "purchases") as List<Purchase>)?.LastOrDefault (p => p.Product.Identifier == CFString.FromHandle (productId));
 
-		/// <summary>An entitlement: active while one of its products' purchases is; dates from its latest (active first) purchase, nil without one.</summary>
+		/// <summary>An entitlement: active while one of its products' purchases is; dates from its active purchase that lasts longest, else its latest, nil without one.</summary>
 		static nint Entitlement (Entitlement e, List<Purchase> bought)
 		{
 			var mine = bought.Where (p => e.Products.Contains (p.Product.Identifier)).ToList ();
-			var latest = mine.LastOrDefault (p => p.IsActive) ?? mine.LastOrDefault ();
+			var latest = mine.Where (p => p.IsActive).MaxBy (p => p.Expires ?? DateTime.MaxValue) ?? mine.LastOrDefault ();
 			return Objc.New ("RCEntitlementInfo", new Fields {
 				["isActive"] = latest?.IsActive == true,
 				["latestPurchaseDate"] = Date (latest?.Date),
