@@ -34,6 +34,26 @@ namespace Maui.FenmeVel.iOS.Tests {
 			Assert.Equal ("PurchaseNotAllowedError", result.Error.ReadableCode ());
 		}
 
+		/// <summary>An app's delegate that implements the protocol on its own NSObject subclass.</summary>
+		class ProtocolListener : NSObject, IRCPurchasesDelegate {
+			public StartPurchaseHandler StartPurchase;
+
+			[Export ("purchases:readyForPromotedProduct:purchase:")]
+			public void ReadyForPromotedProduct (RCPurchases purchases, RCStoreProduct product, StartPurchaseHandler startPurchase) => StartPurchase = startPurchase;
+		}
+
+		[Fact]
+		public void ADelegateThatImplementsTheProtocolGetsThePromotedPurchase ()
+		{
+			var purchases = Device.Configure ();
+			var listener = new ProtocolListener ();
+			purchases.Delegate = listener;
+			Sdk.AppStore.PromotedPurchase ("plus_year");
+			NSError error = null;
+			listener.StartPurchase ((t, i, e, c) => error = e);
+			Assert.Equal ("PurchaseNotAllowedError", error.ReadableCode ());
+		}
+
 		[Fact]
 		public void TheOrchestratorWrapperReachesTheSamePath ()
 		{

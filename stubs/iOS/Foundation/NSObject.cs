@@ -28,6 +28,9 @@ namespace Foundation {
 			Runtime.Register (this);
 		}
 
+		/// <summary>An app's own object: the root class's init answers the alloc itself.</summary>
+		public NSObject () : this (NSObjectFlag.Empty) { }
+
 		protected internal NSObject (NativeHandle handle)
 		{
 			this.handle = handle;

@@ -50,7 +50,7 @@ namespace ObjCRuntime {
 				// A model's optional members answer only where an app's subclass overrides them.
 				if (export is null || (model && m.DeclaringType == type))
 					continue;
-				cls.Methods [export.Selector] = ExportedMethod (m);
+				cls.Methods [export.Selector] = ExportedMethod (m, export.Selector);
 			}
 			foreach (var c in type.GetConstructors (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
 				var export = c.GetCustomAttribute<ExportAttribute> (false);
@@ -82,9 +82,11 @@ namespace ObjCRuntime {
 		}
 
 		/// <summary>An exported member of a managed class, called on the object's managed peer.</summary>
-		static NMethod ExportedMethod (MethodInfo m)
+		static NMethod ExportedMethod (MethodInfo m, string selector)
 		{
 			var ps = m.GetParameters ();
+			// A member that implements a protocol member finds its block proxies on the protocol.
+			var proxies = m.DeclaringType.GetInterfaces ().SelectMany (x => x.GetCustomAttributes<ProtocolMemberAttribute> ()).FirstOrDefault (p => p.Selector == selector)?.ParameterBlockProxy;
 			return new NMethod {
 				Params = ps.Select (p => NativeType (p.ParameterType)).ToArray (),
 				Return = NativeType (m.ReturnType),
@@ -92,7 +94,7 @@ namespace ObjCRuntime {
 					var peer = Runtime.GetNSObject (self);
 					var values = new object [ps.Length];
 					for (int i = 0; i < ps.Length; i++)
-						values [i] = Runtime.ToManaged (args [i], ps [i].ParameterType, ps [i].GetCustomAttribute<BlockProxyAttribute> ()?.Type);
+						values [i] = Runtime.ToManaged (args [i], ps [i].ParameterType, ps [i].GetCustomAttribute<BlockProxyAttribute> ()?.Type ?? proxies? [i]);
 					return Runtime.ToNative (m.Invoke (peer, values));
 				},
 			};
