@@ -11,7 +11,7 @@ namespace Maui.FenmeVel.iOS.Tests {
 			Foundation.NSError error = null;
 			purchases.PurchaseProduct (purchases.Product ("coins"), (t, i, e, c) => error = e);
 			var info = error.UserInfo;
-			Assert.Equal ("PurchaseNotAllowedError", info [ErrorDetails.ReadableErrorCodeKey].ToString ());
+			Assert.Equal ("PurchaseNotAllowedError", ((Foundation.NSString) info [ErrorDetails.ReadableErrorCodeKey]).ToString ());
 			Assert.EndsWith (".cs", info [ErrorDetails.FileKey].ToString ());
 			Assert.False (string.IsNullOrEmpty (info [ErrorDetails.FunctionKey]?.ToString ()));
 			Assert.True (info.ContainsKey (ErrorDetails.FinishableKey));

@@ -2,6 +2,7 @@
 // binding assembly's registrar, and the conversions between native and managed values.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using CoreFoundation;
@@ -12,7 +13,9 @@ namespace ObjCRuntime {
 		static readonly object gate = new ();
 		static readonly Dictionary<Assembly, IManagedRegistrar> registrars = new ();
 		static readonly Dictionary<RuntimeTypeHandle, RuntimeTypeHandle> wrapperTypes = new ();
-		static readonly Dictionary<string, Type> registeredTypes = new ();
+		// The framework's own classes by native name, then those of each assembly's registrar.
+		static readonly Dictionary<string, Type> registeredTypes = typeof (NSObject).Assembly.GetTypes ()
+			.Where (t => t.IsDefined (typeof (RegisterAttribute), false)).ToDictionary (t => t.GetCustomAttribute<RegisterAttribute> (false).Name);
 
 		public static bool IsARM64CallingConvention => RuntimeInformation.ProcessArchitecture == Architecture.Arm64;
 
