@@ -64,8 +64,8 @@ namespace Maui.FenmeVel.iOS {
 			return global::ApiDefinitions.Messaging.bool_objc_msgSend (This.Handle, Selector.GetHandle ("shouldShowPriceConsent")) != 0;
 		}
 
-		[DynamicDependency ("ReadyForPromotedProduct(Maui.RevenueCat.iOS.RCPurchases,Maui.RevenueCat.iOS.RCStoreProduct,Maui.RevenueCat.iOS.StartPurchaseHandler)")]
-		[DynamicDependency ("ReceivedUpdatedCustomerInfo(Maui.RevenueCat.iOS.RCPurchases,Maui.RevenueCat.iOS.RCCustomerInfo)")]
+		[DynamicDependency ("ReadyForPromotedProduct(Maui.FenmeVel.iOS.RCPurchases,Maui.FenmeVel.iOS.RCStoreProduct,Maui.FenmeVel.iOS.StartPurchaseHandler)")]
+		[DynamicDependency ("ReceivedUpdatedCustomerInfo(Maui.FenmeVel.iOS.RCPurchases,Maui.FenmeVel.iOS.RCCustomerInfo)")]
 		[DynamicDependency ("ShouldShowPriceConsent")]
 		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
 		static IRCPurchasesDelegate ()
