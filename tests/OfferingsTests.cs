@@ -70,6 +70,7 @@ namespace Maui.FenmeVel.iOS.Tests {
 			purchases.GetStorefront (s => storefront = s);
 			Assert.Equal ("FRA", storefront.CountryCode);
 			Assert.Equal ("143442", storefront.Identifier);
+			Assert.Equal ("fr_FR", storefront.Locale.ToString ());
 			Assert.Equal ("FRA", RCStorefront.Sk1CurrentStorefront.CountryCode);
 			Assert.Equal ("FRA", storefront.Sk1Storefront.CountryCode);
 		}

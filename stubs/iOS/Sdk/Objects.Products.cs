@@ -283,7 +283,7 @@ namespace Sdk {
 
 		static bool IsCountry (RegionInfo r, string code) => code is not null && (r.TwoLetterISORegionName == code.ToUpperInvariant () || r.ThreeLetterISORegionName == code.ToUpperInvariant ());
 
-		/// <summary>A culture of a country using the currency: the storefront's country first, then the one the currency code names, English first.</summary>
+		/// <summary>A culture of a country using the currency: the storefront's country first, then the one the currency code names, English first, then the country's own language.</summary>
 		static CultureInfo CultureOfCurrency (string currency)
 		{
 			currency ??= "";
@@ -295,6 +295,7 @@ namespace Sdk {
 				.OrderByDescending (x => IsCountry (x.region, country))
 				.ThenByDescending (x => currency.StartsWith (x.region.TwoLetterISORegionName))
 				.ThenByDescending (x => x.culture.TwoLetterISOLanguageName == "en")
+				.ThenByDescending (x => OwnLanguage (x))
 				.Select (x => x.culture).FirstOrDefault () ?? CultureInfo.InvariantCulture;
 			lock (gate)
 				currencyCultures [currency + "|" + country] = culture;
@@ -302,7 +303,10 @@ namespace Sdk {
 		}
 
 		static CultureInfo CultureOfCountry (string country) => Regions ().Where (x => IsCountry (x.region, country))
-			.OrderByDescending (x => x.culture.TwoLetterISOLanguageName == "en").Select (x => x.culture).FirstOrDefault () ?? CultureInfo.InvariantCulture;
+			.OrderByDescending (x => x.culture.TwoLetterISOLanguageName == "en").ThenByDescending (x => OwnLanguage (x)).Select (x => x.culture).FirstOrDefault () ?? CultureInfo.InvariantCulture;
+
+		/// <summary>Whether a culture speaks the language named like its country (fr_FR, de_DE).</summary>
+		static bool OwnLanguage ((CultureInfo culture, RegionInfo region) x) => x.culture.TwoLetterISOLanguageName == x.region.TwoLetterISORegionName.ToLowerInvariant ();
 
 		/// <summary>A locale identifier as NSLocale writes it (en_US).</summary>
 		static string LocaleId (CultureInfo c) => c.Name.Replace ('-', '_');
