@@ -20,6 +20,7 @@ namespace Maui.FenmeVel.iOS.Tests {
 				Assert.Null (info.ExpirationDateForEntitlement ("plus"));
 				Assert.Null (info.PurchaseDateForProductIdentifier ("plus_month"));
 				Assert.Null (info.LatestExpirationDate);
+				Assert.DoesNotContain (new NSString ("latest_expiration_date"), info.RawData.Keys);
 				Assert.Null (info.ManagementURL);
 				Assert.Equal (purchases.AppUserID, info.OriginalAppUserId);
 				Assert.InRange ((DateTime) info.FirstSeen, DateTime.UtcNow.AddMinutes (-1), DateTime.UtcNow);

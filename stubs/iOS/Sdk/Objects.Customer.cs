@@ -76,7 +76,7 @@ namespace Sdk {
 					("active_entitlements", Array (active.Select (e => Str (e.Identifier)))),
 					("all_purchased_product_identifiers", Array (bought.Select (p => p.Product.Identifier).Distinct ().Select (Str))),
 					("latest_expiration_date", latestExpiration is DateTime t ? Str (t.ToString ("o", CultureInfo.InvariantCulture)) : 0),
-				}),
+				}.Where (e => e.Item2 != 0)),
 				["purchases"] = bought,
 			});
 		}
