@@ -53,7 +53,7 @@ namespace Sdk {
 			Tell (Shared);
 		}
 
-		static string Seen () => User.Id + "|" + string.Join (",", User.Active.Select (p => p.TransactionId));
+		static string Seen () => User.Id + "|" + string.Join (",", User.Purchases.Where (p => !p.Refunded).Select (p => p.TransactionId + (p.IsActive ? "" : "-")));
 
 		/// <summary>Tells the delegate of an RCPurchases the current customer info, where it listens.</summary>
 		static void Tell (nint purchases)
