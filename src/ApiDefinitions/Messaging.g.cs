@@ -16,18 +16,18 @@ namespace ApiDefinitions {
 
 		// "objc_msgSend" really is the name of the native (generic) function to call into the dynamic linker
 		[DllImport (LIBOBJC_DYLIB, EntryPoint="objc_msgSend")]
-		static public extern nint IntPtr_objc_msgSend (nint receiever, nint selector);
+		static public extern nint IntPtr_objc_msgSend (nint receiver, nint selector);
 
 		// similarly, "objc_msgSendSuper" is the native function to call when the
 		// managed callback needs to call the parent native implementation of the (overriden) method
 		[DllImport (LIBOBJC_DYLIB, EntryPoint="objc_msgSendSuper")]
-		static public extern nint IntPtr_objc_msgSendSuper (nint receiever, nint selector);
+		static public extern nint IntPtr_objc_msgSendSuper (nint receiver, nint selector);
 
 		[DllImport (LIBOBJC_DYLIB, EntryPoint="objc_msgSend")]
-		static public extern nint IntPtr_objc_msgSend_IntPtr (nint receiever, nint selector, nint arg1);
+		static public extern nint IntPtr_objc_msgSend_IntPtr (nint receiver, nint selector, nint arg1);
 
 		[DllImport (LIBOBJC_DYLIB, EntryPoint="objc_msgSendSuper")]
-		static public extern nint IntPtr_objc_msgSendSuper_IntPtr (nint receiever, nint selector, nint arg1);
+		static public extern nint IntPtr_objc_msgSendSuper_IntPtr (nint receiver, nint selector, nint arg1);
 
 		[DllImport (LIBOBJC_DYLIB, EntryPoint="objc_msgSend")]
 		static public extern byte bool_objc_msgSend (IntPtr receiver, IntPtr selector);

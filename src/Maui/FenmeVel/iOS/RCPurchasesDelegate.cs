@@ -88,22 +88,22 @@ namespace Maui.FenmeVel.iOS {
 		}
 
 		/// <summary>Constructs an instance of <see cref="RCPurchasesDelegate" />. For internal use only.</summary>
-		public static NSObject _Xamarin_ConstructNSObject (NativeHandle a)
+		public static NSObject _Xamarin_ConstructNSObject (NativeHandle nativeHandle)
 		{
 			// Wraps an existing native handle through the protected constructor, so no native
 			// object is created.
-			return new RCPurchasesDelegate (a);
+			return new RCPurchasesDelegate (nativeHandle);
 		}
 
 		/// <summary>Constructs an instance of <see cref="RCPurchasesDelegate" />. For internal use only.</summary>
-		public static INativeObject _Xamarin_ConstructINativeObject (NativeHandle a, bool b)
+		public static INativeObject _Xamarin_ConstructINativeObject (NativeHandle nativeHandle, bool owns)
 		{
-			// After new, c cannot be null, so only b decides whether TryReleaseINativeObject is
-			// called on the fresh wrapper.
-			RCPurchasesDelegate c = new RCPurchasesDelegate (a);
-			if (c is not null && b)
-				Runtime.TryReleaseINativeObject (c);
-			return c;
+			// After new, ret cannot be null, so only owns decides whether TryReleaseINativeObject
+			// is called on the fresh wrapper.
+			RCPurchasesDelegate ret = new RCPurchasesDelegate (nativeHandle);
+			if (ret is not null && owns)
+				Runtime.TryReleaseINativeObject (ret);
+			return ret;
 		}
 
 		/// <summary>
@@ -172,10 +172,10 @@ namespace Maui.FenmeVel.iOS {
 
 
 		/// <summary>Constructs an instance of <see cref="PurchasesOrchestratorDelegateWrapper" />. For internal use only.</summary>
-		public static INativeObject _Xamarin_ConstructINativeObject (NativeHandle a, bool b)
+		public static INativeObject _Xamarin_ConstructINativeObject (NativeHandle nativeHandle, bool owns)
 		{
 			// Passes the handle and the owns flag straight to BaseWrapper.
-			return new PurchasesOrchestratorDelegateWrapper (a, b);
+			return new PurchasesOrchestratorDelegateWrapper (nativeHandle, owns);
 		}
 	}
 
@@ -190,9 +190,9 @@ namespace Maui.FenmeVel.iOS {
 		public RCPurchasesDelegateWrapper (NativeHandle handle, bool owns) : base (handle, owns) {}
 
 		/// <summary>Constructs an instance of <see cref="RCPurchasesDelegateWrapper" />. For internal use only.</summary>
-		public static INativeObject _Xamarin_ConstructINativeObject (NativeHandle a, bool b)
+		public static INativeObject _Xamarin_ConstructINativeObject (NativeHandle nativeHandle, bool owns)
 		{
-			return new RCPurchasesDelegateWrapper (a, b);
+			return new RCPurchasesDelegateWrapper (nativeHandle, owns);
 		}
 	}
 }
