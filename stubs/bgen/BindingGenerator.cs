@@ -17,17 +17,17 @@ namespace Bgen {
 		}
 	}
 
-	enum K { Void, String, Object, Protocol, StringArray, ObjectArray, Enum, Bool, Value, Decimal, Block, Unmapped }
+	enum MappingKind { Void, String, Object, Protocol, StringArray, ObjectArray, Enum, Bool, Value, Decimal, Block, Unmapped }
 
 	// A definition type: its kind, its name in the bound code, the Messaging token, an array's element (or a block's trampoline suffix).
-	class T {
-		public K Kind; public string Name; public string Token; public string Element;
-		public T (K kind, string name, string token, string element = null) { Kind = kind; Name = name; Token = token; Element = element; }
+	class DefinitionType {
+		public MappingKind Kind; public string Name; public string Token; public string Element;
+		public DefinitionType (MappingKind kind, string name, string token, string element = null) { Kind = kind; Name = name; Token = token; Element = element; }
 	}
 
 	class Arg {
-		public T Type; public string Name; public bool NullAllowed;
-		public Arg (T type, string name, bool nullAllowed) { Type = type; Name = name; NullAllowed = nullAllowed; }
+		public DefinitionType Type; public string Name; public bool NullAllowed;
+		public Arg (DefinitionType type, string name, bool nullAllowed) { Type = type; Name = name; NullAllowed = nullAllowed; }
 		public string Plain => Name.TrimStart ('@');
 	}
 
@@ -109,39 +109,39 @@ namespace Bgen {
 				$"namespace {ns} {{\n\t[Register (\"{native}\", true)]\n\tpublic class {name} : NSObject {{\n" + string.Join ("\n", members) + "\t}\n}\n";
 		}
 
-		T Classify (TypeSyntax syntax)
+		DefinitionType Classify (TypeSyntax syntax)
 		{
 			if (syntax is ArrayTypeSyntax array) {
 				var element = Classify (array.ElementType);
-				var kind = element.Kind == K.String ? K.StringArray : element.Kind == K.Object ? K.ObjectArray : K.Unmapped;
-				return new T (kind, syntax.ToString (), "NativeHandle", element.Name);
+				var kind = element.Kind == MappingKind.String ? MappingKind.StringArray : element.Kind == MappingKind.Object ? MappingKind.ObjectArray : MappingKind.Unmapped;
+				return new DefinitionType (kind, syntax.ToString (), "NativeHandle", element.Name);
 			}
 			if (syntax is PredefinedTypeSyntax p && p.Keyword.IsKind (SyntaxKind.VoidKeyword))
-				return new T (K.Void, "void", "void");
+				return new DefinitionType (MappingKind.Void, "void", "void");
 			var type = model.GetTypeInfo (syntax).Type;
 			var name = syntax.ToString ();
 			switch (type?.SpecialType) {
-			case SpecialType.System_String: return new T (K.String, name, "NativeHandle");
-			case SpecialType.System_Boolean: return new T (K.Bool, name, "bool");
-			case SpecialType.System_Double: return new T (K.Value, name, "Double");
-			case SpecialType.System_IntPtr: return new T (K.Value, name, "IntPtr");
-			case SpecialType.System_UIntPtr: return new T (K.Value, name, "UIntPtr");
+			case SpecialType.System_String: return new DefinitionType (MappingKind.String, name, "NativeHandle");
+			case SpecialType.System_Boolean: return new DefinitionType (MappingKind.Bool, name, "bool");
+			case SpecialType.System_Double: return new DefinitionType (MappingKind.Value, name, "Double");
+			case SpecialType.System_IntPtr: return new DefinitionType (MappingKind.Value, name, "IntPtr");
+			case SpecialType.System_UIntPtr: return new DefinitionType (MappingKind.Value, name, "UIntPtr");
 			}
 			if (type?.TypeKind == TypeKind.Enum)
-				return new T (K.Enum, name, "IntPtr");
+				return new DefinitionType (MappingKind.Enum, name, "IntPtr");
 			if (type?.TypeKind == TypeKind.Delegate) {
 				var tramp = trampolines.FirstOrDefault (x => SymbolEqualityComparer.Default.Equals (x.Type, type));
-				return new T (tramp.Suffix == null ? K.Unmapped : K.Block, type.ToDisplayString (SymbolDisplayFormat.FullyQualifiedFormat), "NativeHandle", tramp.Suffix);
+				return new DefinitionType (tramp.Suffix == null ? MappingKind.Unmapped : MappingKind.Block, type.ToDisplayString (SymbolDisplayFormat.FullyQualifiedFormat), "NativeHandle", tramp.Suffix);
 			}
 			if (type?.TypeKind == TypeKind.Interface && !type.DeclaringSyntaxReferences.Any (r => trees.Contains (r.SyntaxTree)))
-				return new T (K.Protocol, name, "NativeHandle");
+				return new DefinitionType (MappingKind.Protocol, name, "NativeHandle");
 			if (type?.Name == "NSDecimal")
-				return new T (K.Decimal, name, "NSDecimal");
-			return new T (type?.IsValueType == true ? K.Unmapped : K.Object, name, "NativeHandle");
+				return new DefinitionType (MappingKind.Decimal, name, "NSDecimal");
+			return new DefinitionType (type?.IsValueType == true ? MappingKind.Unmapped : MappingKind.Object, name, "NativeHandle");
 		}
 
 		// The statements of a member body: checks and conversions of the arguments, the message in both forms, cleanup.
-		List<string> Body (T ret, string selector, List<Arg> args, bool isStatic, bool ctor)
+		List<string> Body (DefinitionType ret, string selector, List<Arg> args, bool isStatic, bool ctor)
 		{
 			var checks = new List<string> ();
 			var pre = new List<string> ();
@@ -150,53 +150,53 @@ namespace Bgen {
 			var values = new List<string> ();
 			foreach (var a in args) {
 				var n = a.Name;
-				if (!a.NullAllowed && (a.Type.Kind == K.String || a.Type.Kind == K.StringArray || a.Type.Kind == K.ObjectArray || a.Type.Kind == K.Block))
-					checks.AddRange (new [] { $"if ({n} is null)", $"\tObjCRuntime.ThrowHelper.ThrowArgumentNullException ({(a.Type.Kind == K.Block ? $"\"{a.Plain}\"" : $"nameof ({n})")});" });
+				if (!a.NullAllowed && (a.Type.Kind == MappingKind.String || a.Type.Kind == MappingKind.StringArray || a.Type.Kind == MappingKind.ObjectArray || a.Type.Kind == MappingKind.Block))
+					checks.AddRange (new [] { $"if ({n} is null)", $"\tObjCRuntime.ThrowHelper.ThrowArgumentNullException ({(a.Type.Kind == MappingKind.Block ? $"\"{a.Plain}\"" : $"nameof ({n})")});" });
 				switch (a.Type.Kind) {
-				case K.String:
+				case MappingKind.String:
 					pre.Add ($"var native_{a.Plain} = CFString.CreateNative ({n});");
 					post.Add ($"CFString.ReleaseNative (native_{a.Plain});");
 					values.Add ($"native_{a.Plain}");
 					break;
-				case K.Object:
-				case K.Protocol:
+				case MappingKind.Object:
+				case MappingKind.Protocol:
 					pre.Add ($"var {a.Plain}__handle__ = {n}.{(a.NullAllowed ? "GetHandle ()" : $"GetNonNullHandle (nameof ({n}))")};");
 					values.Add ($"{a.Plain}__handle__");
 					break;
-				case K.StringArray:
-				case K.ObjectArray:
-					pre.Add ($"var nsa_{a.Plain} = {(a.NullAllowed ? $"{n} is null ? null : " : "")}NSArray.{(a.Type.Kind == K.StringArray ? "FromStrings" : "FromNSObjects")} ({n});");
+				case MappingKind.StringArray:
+				case MappingKind.ObjectArray:
+					pre.Add ($"var nsa_{a.Plain} = {(a.NullAllowed ? $"{n} is null ? null : " : "")}NSArray.{(a.Type.Kind == MappingKind.StringArray ? "FromStrings" : "FromNSObjects")} ({n});");
 					post.Add ($"nsa_{a.Plain}{(a.NullAllowed ? "?" : "")}.Dispose ();");
 					values.Add ($"nsa_{a.Plain}.GetHandle ()");
 					break;
-				case K.Block:
+				case MappingKind.Block:
 					pre.Add ($"BlockLiteral block_{a.Plain} = global::ObjCRuntime.Trampolines.SD{a.Type.Element}.{(a.NullAllowed ? "CreateNullableBlock" : "CreateBlock")} ({n});");
 					blocks.Add (a);
 					values.Add ($"(NativeHandle) (IntPtr) block_ptr_{a.Plain}");
 					break;
-				case K.Enum: values.Add ($"(nint) (long) {n}"); break;
-				case K.Bool: values.Add ($"{n} ? (byte) 1 : (byte) 0"); break;
+				case MappingKind.Enum: values.Add ($"(nint) (long) {n}"); break;
+				case MappingKind.Bool: values.Add ($"{n} ? (byte) 1 : (byte) 0"); break;
 				default: values.Add (n); break;
 				}
 			}
-			var useRet = ret.Kind != K.Void && !ctor && (ret.Kind == K.Decimal || post.Count > 0 || blocks.Count > 0 || (!isStatic && (ret.Kind == K.Object || ret.Kind == K.Protocol || ret.Kind == K.ObjectArray)));
+			var useRet = ret.Kind != MappingKind.Void && !ctor && (ret.Kind == MappingKind.Decimal || post.Count > 0 || blocks.Count > 0 || (!isStatic && (ret.Kind == MappingKind.Object || ret.Kind == MappingKind.Protocol || ret.Kind == MappingKind.ObjectArray)));
 			string Call (bool super, bool stret) => $"global::ApiDefinitions.Messaging.{Need (ret.Token, args, super, stret)} ({(isStatic ? "class_ptr" : super ? "this.SuperHandle" : "this.Handle")}, Selector.GetHandle (\"{selector}\"){string.Concat (values.Select (v => ", " + v))})";
 			IEnumerable<string> Send (bool super)
 			{
-				if (ret.Kind == K.Decimal)
+				if (ret.Kind == MappingKind.Decimal)
 					return new [] { "if (global::ObjCRuntime.Runtime.IsARM64CallingConvention)", $"\tret = {Call (super, false)};", "else", $"\tret = {Call (super, true)};" };
 				var call = Call (super, false);
 				if (ctor)
 					return new [] { $"InitializeHandle ({call}, \"{selector}\");" };
 				switch (ret.Kind) {
-				case K.String: call = $"CFString.FromHandle ({call})"; break;
-				case K.Object: call = $"Runtime.GetNSObject<{ret.Name}> ({call})"; break;
-				case K.Protocol: call = $"Runtime.GetINativeObject<{ret.Name}> ({call}, false)"; break;
-				case K.ObjectArray: call = $"NSArray.ArrayFromHandle<{ret.Element}> ({call})"; break;
-				case K.Enum: call = $"({ret.Name}) (long) {call}"; break;
-				case K.Bool: call = $"{call} != 0"; break;
+				case MappingKind.String: call = $"CFString.FromHandle ({call})"; break;
+				case MappingKind.Object: call = $"Runtime.GetNSObject<{ret.Name}> ({call})"; break;
+				case MappingKind.Protocol: call = $"Runtime.GetINativeObject<{ret.Name}> ({call}, false)"; break;
+				case MappingKind.ObjectArray: call = $"NSArray.ArrayFromHandle<{ret.Element}> ({call})"; break;
+				case MappingKind.Enum: call = $"({ret.Name}) (long) {call}"; break;
+				case MappingKind.Bool: call = $"{call} != 0"; break;
 				}
-				return new [] { (ret.Kind == K.Void ? "" : useRet ? "ret = " : "return ") + call + ";" };
+				return new [] { (ret.Kind == MappingKind.Void ? "" : useRet ? "ret = " : "return ") + call + ";" };
 			}
 			var send = isStatic ? Send (false).ToList ()
 				: new [] { "if (IsDirectBinding) {" }.Concat (Send (false).Select (s => "\t" + s)).Concat (new [] { "} else {" }).Concat (Send (true).Select (s => "\t" + s)).Concat (new [] { "}" }).ToList ();
@@ -257,15 +257,15 @@ namespace Bgen {
 			var selector = Literal (export);
 			var ctor = m.Identifier.ValueText == "Constructor";
 			var isStatic = Attr (m.AttributeLists, "Static") != null;
-			var ret = ctor ? new T (K.Object, className, "NativeHandle") : Classify (m.ReturnType);
+			var ret = ctor ? new DefinitionType (MappingKind.Object, className, "NativeHandle") : Classify (m.ReturnType);
 			var args = m.ParameterList.Parameters.Select (p => new Arg (Classify (p.Type), p.Identifier.ToString (), Attr (p.AttributeLists, "NullAllowed") != null)).ToList ();
-			var bad = args.Select (a => a.Type).Append (ret).FirstOrDefault (t => t.Kind == K.Unmapped) ?? (ret.Kind == K.Block || ret.Kind == K.StringArray ? ret : null);
+			var bad = args.Select (a => a.Type).Append (ret).FirstOrDefault (t => t.Kind == MappingKind.Unmapped) ?? (ret.Kind == MappingKind.Block || ret.Kind == MappingKind.StringArray ? ret : null);
 			if (bad != null) {
 				Report (m, $"{className}.{m.Identifier.ValueText}: type {bad.Name} has no mapping");
 				return null;
 			}
-			var unsafeKeyword = args.Any (a => a.Type.Kind == K.Block) ? "unsafe " : "";
-			var parameters = string.Join (", ", args.Select (a => (a.Type.Kind == K.Block ? $"[BlockProxy (typeof (global::ObjCRuntime.Trampolines.NID{a.Type.Element}))]" : "") + $"{a.Type.Name} {a.Name}"));
+			var unsafeKeyword = args.Any (a => a.Type.Kind == MappingKind.Block) ? "unsafe " : "";
+			var parameters = string.Join (", ", args.Select (a => (a.Type.Kind == MappingKind.Block ? $"[BlockProxy (typeof (global::ObjCRuntime.Trampolines.NID{a.Type.Element}))]" : "") + $"{a.Type.Name} {a.Name}"));
 			var head = ctor ? $"public {unsafeKeyword}{className} ({parameters}) : base (NSObjectFlag.Empty)"
 				: $"public {(isStatic ? "static" : "virtual")} {unsafeKeyword}{ret.Name} {m.Identifier} ({parameters})";
 			var designated = ctor && Attr (m.AttributeLists, "DesignatedInitializer") != null ? "\t\t[DesignatedInitializer]\n" : "";
@@ -277,7 +277,7 @@ namespace Bgen {
 			var export = Attr (p.AttributeLists, "Export");
 			var type = Classify (p.Type);
 			var className = ((InterfaceDeclarationSyntax) p.Parent).Identifier.ValueText;
-			if (export == null || type.Kind == K.Unmapped || type.Kind == K.Block || type.Kind == K.StringArray) {
+			if (export == null || type.Kind == MappingKind.Unmapped || type.Kind == MappingKind.Block || type.Kind == MappingKind.StringArray) {
 				Report (p, $"{className}.{p.Identifier.ValueText}: " + (export == null ? "no [Export]" : $"type {type.Name} has no mapping"));
 				return null;
 			}
@@ -295,7 +295,7 @@ namespace Bgen {
 			}
 			if (setter != null) {
 				var setSelector = "set" + char.ToUpperInvariant (selector [0]) + selector.Substring (1) + ":";
-				sb.Append ($"\t\t\t{Export (setSelector, export)}\n\t\t\tset {{\n{Indent (Body (new T (K.Void, "void", "void"), setSelector, new List<Arg> { new Arg (type, "value", nullAllowed) }, isStatic, false), "\t\t\t\t")}\t\t\t}}\n");
+				sb.Append ($"\t\t\t{Export (setSelector, export)}\n\t\t\tset {{\n{Indent (Body (new DefinitionType (MappingKind.Void, "void", "void"), setSelector, new List<Arg> { new Arg (type, "value", nullAllowed) }, isStatic, false), "\t\t\t\t")}\t\t\t}}\n");
 			}
 			return sb.Append ("\t\t}\n").ToString ();
 		}

@@ -25,50 +25,50 @@ namespace Sdk {
 				.Getters ("current", "all");
 			Objc.DefineClass ("RCOffering").Getters ("identifier", "serverDescription", "availablePackages");
 			Objc.DefineClass ("RCPackage")
-				.Def ("identifier", (nint self) => Str (Pkg (self)?.Package.Identifier))
-				.Def ("packageType", (nint self) => PackageType (Pkg (self)?.Package.Type))
-				.Def ("storeProduct", (nint self) => Pkg (self) is PackageState s ? StoreProduct (s.Product) : 0)
-				.Def ("presentedOfferingContext", (nint self) => Objc.New ("RCPresentedOfferingContext", new Fields { ["offeringIdentifier"] = Str (Pkg (self)?.Offering) }));
+				.Def ("identifier", (nint self) => Str (PackageIn (self)?.Package.Identifier))
+				.Def ("packageType", (nint self) => PackageType (PackageIn (self)?.Package.Type))
+				.Def ("storeProduct", (nint self) => PackageIn (self) is PackageState s ? StoreProduct (s.Product) : 0)
+				.Def ("presentedOfferingContext", (nint self) => Objc.New ("RCPresentedOfferingContext", new Fields { ["offeringIdentifier"] = Str (PackageIn (self)?.Offering) }));
 			Objc.DefineClass ("RCPresentedOfferingContext").Getters ("offeringIdentifier");
 			Objc.DefineClass ("RCTargetingContext")
 				.Def ("initWithRevision:ruleId:", (nint self, nint revision, nint rule) => Init (self, new Fields { ["revision"] = revision, ["ruleId"] = rule }))
 				.Getters ("revision", "ruleId");
 			Objc.DefineClass ("RCStoreProduct")
 				.Def ("initWithSk1Product:", (nint self, nint sk) => Init (self, new ProductState { Product = ProductOf (sk) }))
-				.Def ("productIdentifier", (nint self) => Str (P (self).Identifier))
-				.Def ("id", (nint self) => Str (P (self).Identifier))
-				.Def ("localizedTitle", (nint self) => Str (P (self).Title))
-				.Def ("localizedDescription", (nint self) => Str (P (self).Description))
-				.Def ("currencyCode", (nint self) => Str (P (self).Currency))
-				.Def ("price", (nint self) => Decimal (P (self).Price))
-				.Def ("localizedPriceString", (nint self) => Str (Format (P (self).Price, P (self).Currency)))
-				.Def ("priceLocale", (nint self) => Locale (P (self).Currency))
-				.Def ("priceFormatter", (nint self) => Objc.New ("NSNumberFormatter", LocaleId (CultureOfCurrency (P (self).Currency))))
-				.Def ("pricePerDay", (nint self) => PerPeriod (P (self), 365, false))
-				.Def ("pricePerWeek", (nint self) => PerPeriod (P (self), 365 / 7m, false))
-				.Def ("pricePerMonth", (nint self) => PerPeriod (P (self), 12, false))
-				.Def ("pricePerYear", (nint self) => PerPeriod (P (self), 1, false))
-				.Def ("localizedPricePerDay", (nint self) => PerPeriod (P (self), 365, true))
-				.Def ("localizedPricePerWeek", (nint self) => PerPeriod (P (self), 365 / 7m, true))
-				.Def ("localizedPricePerMonth", (nint self) => PerPeriod (P (self), 12, true))
-				.Def ("localizedPricePerYear", (nint self) => PerPeriod (P (self), 1, true))
-				.Def ("subscriptionPeriod", (nint self) => Period (P (self).Period))
-				.Def ("subscriptionGroupIdentifier", (nint self) => Str (P (self).Group))
-				.Def ("introductoryDiscount", (nint self) => P (self).IntroductoryDiscount is Discount d ? Discount (P (self), d, 0) : 0)
-				.Def ("introductoryPrice", (nint self) => P (self).IntroductoryDiscount is Discount d ? SkDiscount (P (self), d, 0) : 0)
-				.Def ("localizedIntroductoryPriceString", (nint self) => P (self).IntroductoryDiscount is Discount d ? Str (Format (d.Price, P (self).Currency)) : 0)
-				.Def ("discounts", (nint self) => Array (P (self).PromotionalDiscounts.Select (d => Discount (P (self), d, 1))))
-				.Def ("installmentsInfo", (nint self) => InstallmentsInfo (P (self)))
-				.Def ("productType", (nint self) => ProductType (P (self)))
-				.Def ("productCategory", (nint self) => (nint) (ProductType (P (self)) >= 2 ? 0 : 1))
+				.Def ("productIdentifier", (nint self) => Str (ProductIn (self).Identifier))
+				.Def ("id", (nint self) => Str (ProductIn (self).Identifier))
+				.Def ("localizedTitle", (nint self) => Str (ProductIn (self).Title))
+				.Def ("localizedDescription", (nint self) => Str (ProductIn (self).Description))
+				.Def ("currencyCode", (nint self) => Str (ProductIn (self).Currency))
+				.Def ("price", (nint self) => Decimal (ProductIn (self).Price))
+				.Def ("localizedPriceString", (nint self) => Str (Format (ProductIn (self).Price, ProductIn (self).Currency)))
+				.Def ("priceLocale", (nint self) => Locale (ProductIn (self).Currency))
+				.Def ("priceFormatter", (nint self) => Objc.New ("NSNumberFormatter", LocaleId (CultureOfCurrency (ProductIn (self).Currency))))
+				.Def ("pricePerDay", (nint self) => PerPeriod (ProductIn (self), 365, false))
+				.Def ("pricePerWeek", (nint self) => PerPeriod (ProductIn (self), 365 / 7m, false))
+				.Def ("pricePerMonth", (nint self) => PerPeriod (ProductIn (self), 12, false))
+				.Def ("pricePerYear", (nint self) => PerPeriod (ProductIn (self), 1, false))
+				.Def ("localizedPricePerDay", (nint self) => PerPeriod (ProductIn (self), 365, true))
+				.Def ("localizedPricePerWeek", (nint self) => PerPeriod (ProductIn (self), 365 / 7m, true))
+				.Def ("localizedPricePerMonth", (nint self) => PerPeriod (ProductIn (self), 12, true))
+				.Def ("localizedPricePerYear", (nint self) => PerPeriod (ProductIn (self), 1, true))
+				.Def ("subscriptionPeriod", (nint self) => Period (ProductIn (self).Period))
+				.Def ("subscriptionGroupIdentifier", (nint self) => Str (ProductIn (self).Group))
+				.Def ("introductoryDiscount", (nint self) => ProductIn (self).IntroductoryDiscount is Discount d ? Discount (ProductIn (self), d, 0) : 0)
+				.Def ("introductoryPrice", (nint self) => ProductIn (self).IntroductoryDiscount is Discount d ? SkDiscount (ProductIn (self), d, 0) : 0)
+				.Def ("localizedIntroductoryPriceString", (nint self) => ProductIn (self).IntroductoryDiscount is Discount d ? Str (Format (d.Price, ProductIn (self).Currency)) : 0)
+				.Def ("discounts", (nint self) => Array (ProductIn (self).PromotionalDiscounts.Select (d => Discount (ProductIn (self), d, 1))))
+				.Def ("installmentsInfo", (nint self) => InstallmentsInfo (ProductIn (self)))
+				.Def ("productType", (nint self) => ProductType (ProductIn (self)))
+				.Def ("productCategory", (nint self) => (nint) (ProductType (ProductIn (self)) >= 2 ? 0 : 1))
 				.Def ("isFamilyShareable", (nint self) => (byte) 0)
-				.Def ("sk1Product", (nint self) => SkProduct (P (self)));
+				.Def ("sk1Product", (nint self) => SkProduct (ProductIn (self)));
 			Objc.DefineClass ("RCStoreProductDiscount")
-				.Def ("offerIdentifier", (nint self) => Str (D (self).Discount.Identifier))
-				.Def ("paymentMode", (nint self) => PaymentMode (D (self).Discount.PaymentMode))
-				.Def ("numberOfPeriods", (nint self) => (nint) D (self).Discount.NumberOfPeriods)
-				.Def ("type", (nint self) => (nint) D (self).Type)
-				.Def ("sk1Discount", (nint self) => SkDiscount (D (self).Product, D (self).Discount, D (self).Type));
+				.Def ("offerIdentifier", (nint self) => Str (DiscountIn (self).Discount.Identifier))
+				.Def ("paymentMode", (nint self) => PaymentMode (DiscountIn (self).Discount.PaymentMode))
+				.Def ("numberOfPeriods", (nint self) => (nint) DiscountIn (self).Discount.NumberOfPeriods)
+				.Def ("type", (nint self) => (nint) DiscountIn (self).Type)
+				.Def ("sk1Discount", (nint self) => SkDiscount (DiscountIn (self).Product, DiscountIn (self).Discount, DiscountIn (self).Type));
 			Objc.DefineClass ("RCSubscriptionPeriod").Getters ("value", "unit", "numberOfUnits");
 			Objc.DefineClass ("RCInstallmentsInfo")
 				.Def ("initWithCommitmentInstallmentsCount:commitmentInstallmentPeriod:installmentBillingPrice:installmentBillingDisplayPrice:commitmentTotalPeriod:commitmentTotalPrice:commitmentTotalDisplayPrice:billingPlanType:",
@@ -81,11 +81,11 @@ namespace Sdk {
 				.Getters ("commitmentInstallmentsCount", "commitmentInstallmentPeriod", "installmentBillingDisplayPrice", "commitmentTotalPeriod", "commitmentTotalDisplayPrice", "billingPlanType")
 				.Decimals ("installmentBillingPrice", "commitmentTotalPrice");
 			Objc.DefineClass ("RCPromotionalOffer")
-				.Def ("discount", (nint self) => Discount (D (self).Product, D (self).Discount, 1))
+				.Def ("discount", (nint self) => Discount (DiscountIn (self).Product, DiscountIn (self).Discount, 1))
 				.Def ("signedData", (nint self) => { lock (gate) return signedData.GetValueOrDefault (self); });
 			Objc.DefineClass ("RCPromotionalOfferSignedData").Getters ("identifier", "signature");
 			Objc.DefineClass ("RCWinBackOffer")
-				.Def ("discount", (nint self) => Discount (D (self).Product, D (self).Discount, 2));
+				.Def ("discount", (nint self) => Discount (DiscountIn (self).Product, DiscountIn (self).Discount, 2));
 		}
 
 		/// <summary>The installments of a product with a commitment: its price each period, the total over the commitment.</summary>
@@ -100,11 +100,11 @@ namespace Sdk {
 			});
 		});
 
-		static Product P (nint self) => Objc.State<ProductState> (self)?.Product ?? none;
+		static Product ProductIn (nint self) => Objc.State<ProductState> (self)?.Product ?? none;
 
-		static DiscountState D (nint self) => Objc.State<DiscountState> (self);
+		static DiscountState DiscountIn (nint self) => Objc.State<DiscountState> (self);
 
-		static PackageState Pkg (nint self) => Objc.State<PackageState> (self);
+		static PackageState PackageIn (nint self) => Objc.State<PackageState> (self);
 
 		/// <summary>The catalogue's offerings, made once for each catalogue.</summary>
 		public static nint Offerings () => Once (Store.Catalogue, () => {
@@ -129,7 +129,7 @@ namespace Sdk {
 		{
 			if (Objc.State<ProductState> (handle) is ProductState s)
 				return s.Product;
-			if (Pkg (handle) is PackageState k)
+			if (PackageIn (handle) is PackageState k)
 				return k.Product;
 			lock (gate)
 				if (skOrigins.GetValueOrDefault (handle) is Product p)
@@ -141,7 +141,7 @@ namespace Sdk {
 		public static DiscountState DiscountOf (nint handle)
 		{
 			lock (gate)
-				return D (handle) ?? skOrigins.GetValueOrDefault (handle) as DiscountState;
+				return DiscountIn (handle) ?? skOrigins.GetValueOrDefault (handle) as DiscountState;
 		}
 
 		/// <summary>An RCStoreProductDiscount of a product (type: introductory 0, promotional 1, win-back 2), one for each.</summary>
